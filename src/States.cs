@@ -1,3 +1,5 @@
+using System.Linq;
+
 public static class States
 {
     // TIME ---------------------------------------
@@ -328,4 +330,143 @@ public static class StatesAchieve
     public const int PIONEER_OF_CIVILIZATION_2 = 100;
     public const int PIONEER_OF_CIVILIZATION_3 = 200;
 
+}
+
+public static class StatesItems
+{
+    // 아이템 보유 갯수 Default 0
+    public static int UPGRADE_COUNT = 0;
+    public static int HEXA_SWAP_COUNT = 0;
+    public static int SELECT_DELETE_COUNT = 0;
+
+    // 출석 보상 : 마지막으로 받은 날짜 "yyyy|M|d" 와 다음 받을 날 (0 ~ 6)
+    public static string DAILY_DATE = string.Empty;
+    public static int DAILY_COUNT = 0;
+
+    // 아이템 타입 : 0 폭탄, 1 위치 바꾸기, 2 성장, 10 모든 아이템
+    // 1일 모든 아이템 1개, 2~6일 폭탄, 위치 바꾸기, 폭탄, 위치 바꾸기, 성장 2개, 7일 모든 아이템 3개
+    public static int[] DAILY_ITEM_TYPE = new int[] { 10, 0, 1, 0, 1, 2, 10 };
+    public static int[] DAILY_ITEM_COUNT = new int[] { 1, 2, 2, 2, 2, 2, 3 };
+
+    // 스테이지 클리어 보상 (스테이지별) : 모든 아이템 1개
+    public static int[] CLEAR_ITEM_TYPE = Enumerable.Repeat(10, 56).ToArray();
+    public static int[] CLEAR_ITEM_COUNT = Enumerable.Repeat(1, 56).ToArray();
+}
+
+public static class StatesAges
+{
+    // Hexa 상태
+    public const int _HEXA_STATE_EMPTY = 0;
+    public const int _HEXA_STATE_NORMAL = 1;
+    public const int _HEXA_STATE_LOCK = 2;
+
+    // Hexa 값 (비어있는 Hexa는 -1)
+    public const int _HEXA_VALUE_EMPTY = -1;
+    public const int _HEXA_VALUE_INDEX_0 = 0;
+    public const int _HEXA_VALUE_INDEX_1 = 1;
+    public const int _HEXA_VALUE_INDEX_2 = 2;
+    public const int _HEXA_VALUE_INDEX_4 = 4;
+    public const int _HEXA_VALUE_INDEX_8 = 8;
+
+    public const int MODE_RANK = States.MODE_RANK;
+    public const int MODE_TUTORIAL = 4;
+
+    // 나라별 랜드마크 (건물 Sprite 갯수 = LANDMARK_INDEX + 3, UI용 = LANDMARK_INDEX + 1)
+    public static int[] LANDMARK_INDEX = new int[] { 7, 9, 11, 11, 11, 11, 11, 13, 13, 11, 13, 11, 11, 11, 11, 11, 11, 11, 11, 11 };
+
+    // 나라별 일 수 (최대 7일)
+    public static int[] COUNTRY_COUNT = new int[] { 3, 4, 4, 5, 5, 5, 5, 6, 6, 6, 7 };
+
+    // 스테이지별 나라, 나라 안에서의 날
+    public static int[] COUNTRY_BY_STAGE = new int[] {
+        0, 0, 0, 1, 1, 1, 1, 2, 2, 2, 2, 3, 3, 3,
+        3, 3, 4, 4, 4, 4, 4, 5, 5, 5, 5, 5, 6, 6,
+        6, 6, 6, 7, 7, 7, 7, 7, 7, 8, 8, 8, 8, 8,
+        8, 9, 9, 9, 9, 9, 9, 10, 10, 10, 10, 10, 10, 10
+    };
+    public static int[] DAY_BY_STAGE = new int[] {
+        0, 1, 2, 0, 1, 2, 3, 0, 1, 2, 3, 0, 1, 2,
+        3, 4, 0, 1, 2, 3, 4, 0, 1, 2, 3, 4, 0, 1,
+        2, 3, 4, 0, 1, 2, 3, 4, 5, 0, 1, 2, 3, 4,
+        5, 0, 1, 2, 3, 4, 5, 0, 1, 2, 3, 4, 5, 6
+    };
+
+    // 스테이지별 Hexa 배경, 배경음악, 건물 갯수
+    public static int[] CELL_TYPE_BY_STAGE = Enumerable.Range(0, 56).ToArray();
+    public static int[] BGM_BY_STAGE = Enumerable.Range(0, 56).ToArray();
+    public static int[] BUILDING_COUNT = new int[] {
+        8, 8, 8, 10, 10, 10, 10, 12, 12, 12, 12, 12, 12, 12,
+        12, 12, 12, 12, 12, 12, 12, 12, 12, 12, 12, 12, 12, 12,
+        12, 12, 12, 14, 14, 14, 14, 14, 14, 14, 14, 14, 14, 14,
+        14, 12, 12, 12, 12, 12, 12, 14, 14, 14, 14, 14, 14, 14
+    };
+
+    // 한 턴에 나오는 Hexa 갯수, 1이면 1, 2만 / 아니면 1, 2, 4, 8
+    public static int[] NEXT_HEXA_COUNT_MIN = Enumerable.Repeat(2, 56).ToArray();
+    public static int[] NEXT_HEXA_COUNT_MAX = Enumerable.Repeat(3, 56).ToArray();
+    public static int[] NEXT_HEXA_VALUE_COUNT_A = DAY_BY_STAGE.Select(day => day == 0 ? 1 : 2).ToArray();
+
+    // 클리어 목표 : A와 B가 모두 Board에 있으면 클리어 (A < B)
+    public static int[] LIMIT_HEXA_VALUE_A = new int[] {
+        16, 64, 256, 16, 64, 256, 1024, 64, 256, 1024, 4096, 16, 64, 256,
+        1024, 4096, 16, 64, 256, 1024, 4096, 16, 64, 256, 1024, 4096, 16, 64,
+        256, 1024, 4096, 16, 64, 256, 1024, 4096, 16384, 16, 64, 256, 1024, 4096,
+        16384, 16, 16, 64, 256, 1024, 4096, 16, 16, 64, 256, 1024, 4096, 16384
+    };
+    public static int[] LIMIT_HEXA_VALUE_B = LIMIT_HEXA_VALUE_A.Select(a => a * 2).ToArray();
+
+    // 0 잠김, 1 열림, 2 클리어
+    public static int[] IS_CLEAR_AGES = Enumerable.Range(0, 56).Select(i => i == 0 ? 1 : 0).ToArray();
+    public static bool[,] IS_OPEN_BUILD = new bool[56, 16];
+    public static bool[] IS_FIRST_PLAY_AGE = Enumerable.Repeat(true, 56).ToArray();
+}
+
+public static class StatesAgesRankMode
+{
+    // 순위도전 모드 : 스테이지 = 나라
+    public static int[] IS_CLEAR_AGES = Enumerable.Range(0, 12).Select(i => i == 0 ? 1 : 0).ToArray();
+    public static bool[,] IS_OPEN_BUILD = new bool[12, 16];
+    public static bool[] IS_FIRST_PLAY_AGE = Enumerable.Repeat(true, 12).ToArray();
+
+    public static int[] NEXT_HEXA_COUNT_MIN = Enumerable.Repeat(2, 12).ToArray();
+    public static int[] NEXT_HEXA_COUNT_MAX = Enumerable.Repeat(3, 12).ToArray();
+    public static int[] NEXT_HEXA_VALUE_COUNT_A = Enumerable.Repeat(2, 12).ToArray();
+    public static int[] LIMIT_HEXA_VALUE_A = new int[] { 256, 1024, 4096, 4096, 4096, 4096, 4096, 16384, 16384, 4096, 16384, 16384 };
+    public static int[] LIMIT_HEXA_VALUE_B = LIMIT_HEXA_VALUE_A.Select(a => a * 2).ToArray();
+
+    public static int[] CELL_TYPE_BY_COUNTRY = Enumerable.Range(0, 12).ToArray();
+    public static int[] BGM_BY_STAGE = Enumerable.Range(0, 12).ToArray();
+    public static int[] BUILDING_COUNT = new int[] { 8, 10, 12, 12, 12, 12, 12, 14, 14, 12, 14, 14 };
+}
+
+public static class StatesAds
+{
+    // 스테이지 클리어 보상을 받을 스테이지
+    public static int CURRENT_AGE = 0;
+    // 전면 광고 : 팝업 열린 횟수, 시간 조건
+    public static int CURRENT_POPUP_OPEN_COUNT = 0;
+    public static bool ENABLE_INTERSTITIALAD_BY_TIME = false;
+}
+
+public static class StatesLanguage
+{
+    // States._CURRENT_LANGUAGE 값 (DE, UK, BR은 언어 파일이 없음)
+    public static class LANGUAGE
+    {
+        public const int EN = 0;
+        public const int KR = 1;
+        public const int FR = 2;
+        public const int PT = 3;
+        public const int ES = 4;
+        public const int CN = 5;
+        public const int JP = 6;
+        public const int RU = 7;
+        public const int DE = 8;
+        public const int UK = 9;
+        public const int BR = 10;
+    }
+
+    // Resources/Langs, Resources/Fonts
+    public static string[] FILE_NAME = new string[] { "English", "Korean", "French", "Portuguese", "Spanish", "Chinese", "Japanese", "Russian" };
+    public static string[] FONT_NAME = new string[] { "Font_English", "Font_Korean", "Font_French", "Font_Portuguese", "Font_Spanish", "Font_Chinese", "Font_Japanese", "Font_Russian" };
 }
