@@ -638,7 +638,7 @@ public class PlayManager : MonoBehaviour
     public void FinishSpecialAds(int itemType, int count)
     {
         languageManager.SpecialRewardContent.text = GetItemRewardText(itemType, count);
-        PopupCloseAndOpen("Special", "SpecialReward");
+        PopupOpenNoSound("Special");
     }
 
     public void FinishTreasureAds(int type, int rubies)

@@ -278,6 +278,7 @@ namespace UnityEngine
     {
         internal List<Component> components = new List<Component>();
         internal bool keepOnLoad;
+        internal bool prefab;
         private bool active = true;
         public Transform transform { get; private set; }
 
@@ -297,7 +298,7 @@ namespace UnityEngine
         }
 
         public bool activeSelf { get { return active; } }
-        public bool activeInHierarchy { get { return active && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
+        public bool activeInHierarchy { get { return active && !destroyed && !prefab && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 
         public void SetActive(bool value)
         {
@@ -325,6 +326,7 @@ namespace UnityEngine
         }
 
         public T GetComponent<T>() { return (T)(object)components.FirstOrDefault(c => c is T && !c.destroyed); }
+        public T[] GetComponents<T>() { return components.OfType<T>().ToArray(); }
 
         /// <summary>The active object with this name, searched through the whole tree.</summary>
         public static GameObject Find(string name)
@@ -514,6 +516,8 @@ namespace UnityEngine
     {
         public const float FrameTime = 1f / 60f;
         public static bool Verbose;
+        /// <summary>The exceptions the objects' messages threw, in order.</summary>
+        public static List<Exception> Errors = new List<Exception>();
         internal static List<GameObject> roots = new List<GameObject>();
         private static List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
         private static List<Coroutine> coroutines = new List<Coroutine>();
@@ -532,6 +536,15 @@ namespace UnityEngine
         /// <summary>The root objects of the current scene and those kept across loads.</summary>
         public static IEnumerable<GameObject> Roots { get { return roots.ToList(); } }
 
+        /// <summary>Makes the object a prefab: out of the scene, never updated, a source for Instantiate.</summary>
+        public static GameObject Prefab(GameObject go)
+        {
+            go.prefab = true;
+            go.keepOnLoad = true;
+            roots.Remove(go);
+            return go;
+        }
+
         /// <summary>Removes every object and resets the clock: a fresh engine, as at a program start.</summary>
         public static void Reset()
         {
@@ -541,6 +554,7 @@ namespace UnityEngine
             invokes.Clear();
             pendingDestroys.Clear();
             pendingScene = null;
+            Errors.Clear();
             Time.time = 0f;
             Time.deltaTime = 0f;
         }
@@ -623,8 +637,13 @@ namespace UnityEngine
                 MethodInfo m = t.GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
                 if (m != null)
                 {
+                    // As in the engine, an exception in a message is logged and the frame goes on.
                     try { m.Invoke(mb, null); }
-                    catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
+                    catch (TargetInvocationException e)
+                    {
+                        Errors.Add(e.InnerException);
+                        Console.Error.WriteLine("[error] " + mb.GetType().Name + "." + message + ": " + e.InnerException);
+                    }
                     return;
                 }
             }
