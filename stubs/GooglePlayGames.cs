@@ -1,8 +1,8 @@
 /*
  * Stand-in for Google Play Games (GooglePlayGames, GooglePlayGames.BasicApi) and the engine's
- * Social API (UnityEngine.SocialPlatforms): no game service. A local player signs in; reported
- * scores and achievement progress are kept in memory and answered by the score queries; the UI
- * calls print what they would show.
+ * Social API (UnityEngine.SocialPlatforms): no game service. A local player signs in a second
+ * after asking; reported scores and achievement progress are kept in memory and answered by the
+ * score queries; the UI calls print what they would show.
  */
 using System;
 using System.Collections.Generic;
@@ -168,11 +168,15 @@ namespace GooglePlayGames
             public string userName { get { return "Player"; } }
             public string id { get { return "local-player"; } }
 
+            /// <summary>Signs in after a second, as the sign-in screen would, and answers on the main loop.</summary>
             public void Authenticate(Action<bool> callback)
             {
-                authenticated = true;
-                Console.WriteLine("[play games] signed in as " + userName);
-                callback?.Invoke(true);
+                UnityEngine.Engine.Schedule(1.0f, () =>
+                {
+                    authenticated = true;
+                    Console.WriteLine("[play games] signed in as " + userName);
+                    callback?.Invoke(true);
+                });
             }
         }
     }

@@ -523,6 +523,7 @@ namespace UnityEngine
         private static List<Coroutine> coroutines = new List<Coroutine>();
         private static List<Invocation> invokes = new List<Invocation>();
         private static List<KeyValuePair<Object, float>> pendingDestroys = new List<KeyValuePair<Object, float>>();
+        private static List<KeyValuePair<float, Action>> scheduled = new List<KeyValuePair<float, Action>>();
         internal static string pendingScene;
 
         private class Invocation
@@ -553,6 +554,7 @@ namespace UnityEngine
             coroutines.Clear();
             invokes.Clear();
             pendingDestroys.Clear();
+            scheduled.Clear();
             pendingScene = null;
             Errors.Clear();
             Time.time = 0f;
@@ -589,6 +591,12 @@ namespace UnityEngine
                 if (inv.repeat > 0f) inv.at += inv.repeat;
                 else invokes.Remove(inv);
                 if (!inv.target.destroyed) Send(inv.target, inv.method);
+            }
+
+            foreach (var job in scheduled.Where(j => j.Key <= Time.time + 1e-4f).ToList())
+            {
+                scheduled.Remove(job);
+                job.Value();
             }
 
             foreach (Coroutine co in coroutines.ToList())
@@ -629,6 +637,12 @@ namespace UnityEngine
         }
 
         internal static void Register(MonoBehaviour mb) { behaviours.Add(mb); }
+
+        /// <summary>For the service stand-ins: a callback that arrives on the main loop after a delay.</summary>
+        internal static void Schedule(float delay, Action action)
+        {
+            scheduled.Add(new KeyValuePair<float, Action>(Time.time + delay, action));
+        }
 
         internal static void Send(MonoBehaviour mb, string message)
         {
@@ -809,7 +823,6 @@ namespace UnityEngine
             {
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (f.Name.Contains("owner")) continue;
                     object v = f.GetValue(from);
                     Object mapped;
                     if (v is Object o && map.TryGetValue(o, out mapped)) v = mapped;
