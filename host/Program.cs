@@ -159,7 +159,7 @@ public static class Program
                 Transform cell = playView.transform.Find("Hexa" + y + x);
                 Sprite sprite = cell.Find("Number").GetComponent<SpriteRenderer>().sprite;
                 bool treasure = present != null && present.transform.position == cell.position;
-                sb.Append((treasure ? "*" : " ") + (sprite == null ? "." : sprite.name).PadRight(16));
+                sb.Append((treasure ? "*" : " ") + (sprite == null ? "." : sprite.name).PadRight(14));
             }
             sb.AppendLine();
         }
