@@ -3,7 +3,7 @@
  * AudioSource fields, so music and effects never cut each other off. SetSourceBGM picks a track
  * from BGM through a stage-to-track table chosen by game mode, then starts a coroutine that fades
  * it in. The bridge methods run the reverse: they fade the music down, mute it and then play a
- * one-shot stinger. Ordinary effects are gated by States._SOUND_EFFECT, the bridge stingers by
+ * one-shot stinger. Ordinary effects are gated by States._SOUND_EFFECT, the bridge stingers also by
  * States._SOUND_EFFECT_TEMP, and music muting follows States._SOUND_BG.
  */
 using UnityEngine;
@@ -233,8 +233,8 @@ public class AudioManager : MonoBehaviour
         }
         gameObject.GetComponent<AudioSource>().mute = true;
 
-        // This stinger checks the TEMP flag, not _SOUND_EFFECT like the other effects.
-        if (States._SOUND_EFFECT_TEMP)
+        // The stinger is an effect too: it needs _SOUND_EFFECT, and the TEMP flag as well.
+        if (States._SOUND_EFFECT && States._SOUND_EFFECT_TEMP)
         {
             targetSource.PlayOneShot(targetSource.clip);
         }

@@ -26,7 +26,7 @@ public class GoalSlider : MonoBehaviour
     public void UpdateProgress(Boolean isAni, float value)
     {
         mValue = value;
-        if (Progress != null)
+        if (Progress != null && (!isAni || !this.gameObject.activeInHierarchy))
         {
             Progress.value = value;
         }

@@ -26,7 +26,7 @@ public class InDecreaseScale : MonoBehaviour {
             }
             if(this.count > 30)
             {
-                this.count = 0;
+                this.count = -1;
                 this.transform.localScale = this.OriScal;
             }
             ++this.count;

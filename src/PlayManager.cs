@@ -34,6 +34,9 @@ public class PlayManager : MonoBehaviour
     private const int MAP_X_COUNT = 7;
     private const int MAP_Y_COUNT = 6;
 
+    // 브릿지(음악 페이드 아웃 + 효과음) 시간
+    private const float BRIDGE_TIME = 3.0f;
+
     // 선택된 Hexa
     private SimpleHexa selectHexa = null;
 
@@ -345,7 +348,7 @@ public class PlayManager : MonoBehaviour
             }
         }
         NewBoard();
-        audioManager.SetSourceBGM();
+        Invoke("PlayStageBGM", BRIDGE_TIME);
         UpdateAllItems();
         StatesPrefs.SaveAllStates();
     }
@@ -394,7 +397,14 @@ public class PlayManager : MonoBehaviour
         gpgsManager.SetRank();
 
         NewBoard();
+        Invoke("PlayStageBGM", BRIDGE_TIME);
         StatesPrefs.SaveAllStates();
+    }
+
+    // 브릿지 효과음이 끝난 뒤 스테이지 배경음악
+    private void PlayStageBGM()
+    {
+        audioManager.SetSourceBGM();
     }
 
     // 점수 0으로 새 Board

@@ -27,7 +27,7 @@ public class PresentEffect : MonoBehaviour {
             }
             if (this.count > 60)
             {
-                this.count = 0;
+                this.count = -1;
                 this.transform.localScale = this.OriScal;
             }
             ++this.count;

@@ -556,6 +556,7 @@ namespace UnityEngine
             pendingDestroys.Clear();
             scheduled.Clear();
             pendingScene = null;
+            SceneManagement.SceneManager.activeScene = null;
             Errors.Clear();
             Time.time = 0f;
             Time.deltaTime = 0f;
@@ -851,7 +852,7 @@ namespace UnityEngine.SceneManagement
         /// <summary>The start registers how each scene is built.</summary>
         public static void Register(string sceneName, Action build) { builders[sceneName] = build; }
 
-        public static string activeScene { get; private set; }
+        public static string activeScene { get; internal set; }
 
         /// <summary>Loads at the end of the frame: the scene's objects go, those kept on load stay.</summary>
         public static void LoadScene(string sceneName) { Engine.pendingScene = sceneName; }

@@ -1,0 +1,331 @@
+using System;
+using System.IO;
+using System.Linq;
+using GooglePlayGames;
+using UnityEngine;
+using UnityEngine.Purchasing;
+using Xunit;
+
+public class ShopTests
+{
+    private static T On<T>(string name) where T : Component
+    {
+        return GameObject.Find(name).GetComponent<T>();
+    }
+
+    private static ShopManager Shop { get { return On<ShopManager>("PlayManager"); } }
+
+    // delete, swap, upgrade
+    private static int[] Items()
+    {
+        return new[] { StatesItems.SELECT_DELETE_COUNT, StatesItems.HEXA_SWAP_COUNT, StatesItems.UPGRADE_COUNT };
+    }
+
+    // What the stand-ins print (ads shown, store answers, Play Games screens) during the action
+    private static string Printed(Action action)
+    {
+        TextWriter console = Console.Out;
+        StringWriter output = new StringWriter();
+        Console.SetOut(output);
+        try
+        {
+            action();
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        return output.ToString();
+    }
+
+    private static void Tap(string cell)
+    {
+        Engine.Tap(GameObject.Find("PlayView").transform.Find(cell).gameObject);
+    }
+
+    // A board full but for two cells, no combine possible; a move, then the next cells fill it
+    private static void PlayToGameOver(PlayManager play)
+    {
+        int[] values = { 256, 512, 1024, 2048 };
+        foreach (SimpleHexa hexa in play.mapData.hexaMap)
+        {
+            bool empty = (hexa.y * 7 + hexa.x) % 40 == 0;
+            hexa.state = empty ? StatesAges._HEXA_STATE_EMPTY : StatesAges._HEXA_STATE_NORMAL;
+            hexa.value = empty ? StatesAges._HEXA_VALUE_EMPTY : values[(hexa.x + 2 * hexa.y) % 4];
+        }
+        Tap("Hexa54");
+        Tap("Hexa55");
+    }
+
+    // Job 9: reward ads double the daily and clear rewards, give special items, rubies with a 300 s gift wait, 180 s of double score.
+    [Fact]
+    public void RewardAdsGiveTheirRewards()
+    {
+        PlayManager play = TestGame.Launch();
+        Shop.GetDoubleRewardByAds(5);
+        Assert.False(TestGame.Popup("DailyReward").activeSelf);
+        Assert.Equal(new[] { 2, 2, 2 }, Items());
+        Shop.GetDoubleRewardByAds(4);
+        Assert.Equal(new[] { 3, 3, 3 }, Items());
+
+        Shop.ClickSpecialYes();
+        int kind = Array.FindIndex(Items(), n => n != 3);
+        Assert.True(TestGame.Popup("Special").activeSelf);
+        Assert.Equal(LanguageData.ITEM_REWARD[2 - kind, Items()[kind] - 4], play.languageManager.SpecialRewardContent.text);
+
+        Shop.ClickShopRubyByAds();
+        Assert.InRange(States._CURRENT_CASH, 40, 60);
+        Assert.False(States._IS_PRESENT_READY);
+        Assert.Equal(300f, States.PRESENT_REMAIN_TIME);
+        Assert.True(TestGame.Popup("ShopPurchaseComplete").activeSelf);
+
+        Shop.DoubleScoreItemByAds();
+        Assert.Equal(180, States._CURRENT_ITEM_DOUBLE_SCORE_TIME);
+        Assert.True(play.buffManager.gameObject.activeSelf);
+        Engine.Run(2f);
+        Assert.Equal(178, States._CURRENT_ITEM_DOUBLE_SCORE_TIME);
+        Assert.Equal("02:58", play.buffManager.buffTime.text);
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Job 9: without network each reward ad opens WarningNoNetwork and gives nothing.
+    [Fact]
+    public void RewardAdsOfflineWarnAndGiveNothing()
+    {
+        TestGame.Launch();
+        Environment.SetEnvironmentVariable("GAME_OFFLINE", "1");
+        try
+        {
+            Shop.GetDoubleRewardByAds(5);
+            Assert.False(TestGame.Popup("DailyReward").activeSelf);
+            Assert.True(TestGame.Popup("WarningNoNetwork").activeSelf);
+            Shop.ClickSpecialYes();
+            Shop.ClickShopRubyByAds();
+            Shop.DoubleScoreItemByAds();
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("GAME_OFFLINE", null);
+        }
+        Assert.Equal(new[] { 1, 1, 1 }, Items());
+        Assert.Equal(0, States._CURRENT_CASH);
+        Assert.True(States._IS_PRESENT_READY);
+        Assert.Equal(0, States._CURRENT_ITEM_DOUBLE_SCORE_TIME);
+        Assert.False(TestGame.Popup("Special").activeSelf);
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Job 10: rubies buy items and the display stand, all saved; too few rubies open NotEnoughRuby and take nothing.
+    [Fact]
+    public void RubyShopSellsItemsAndStandAndSaves()
+    {
+        PlayManager play = TestGame.Launch();
+        play.PopupClose("DailyReward");
+        States._CURRENT_CASH = 3300;
+        var buys = new[] { (100, 80, 0, 4), (101, 100, 1, 4), (102, 200, 2, 4), (103, 400, 0, 24), (104, 500, 1, 24), (105, 1000, 2, 24), (201, 1000, 0, 0) };
+        foreach (var (index, cost, item, count) in buys)
+        {
+            int cash = States._CURRENT_CASH;
+            int[] expected = Items();
+            expected[item] += count;
+            Shop.BuyItem(index);
+            Assert.Equal(cash - cost, States._CURRENT_CASH);
+            Assert.Equal(expected, Items());
+            Assert.True(TestGame.Popup("ShopPurchaseComplete").activeSelf);
+            play.PopupClose("ShopPurchaseComplete");
+        }
+        Assert.Equal(0, States.COLLECT_TABLE[1]);
+
+        Shop.BuyItem(100);
+        Assert.True(TestGame.Popup("NotEnoughRuby").activeSelf);
+        Assert.False(TestGame.Popup("ShopPurchaseComplete").activeSelf);
+        Assert.Equal(20, States._CURRENT_CASH);
+        Assert.Equal(new[] { 29, 29, 29 }, Items());
+        Assert.Empty(Engine.Errors);
+
+        TestGame.Fresh(keepPrefs: true);
+        StatesPrefs.LoadAllStates();
+        Assert.Equal(20, States._CURRENT_CASH);
+        Assert.Equal(new[] { 29, 29, 29 }, Items());
+        Assert.Equal(0, States.COLLECT_TABLE[1]);
+    }
+
+    // Job 11: the store answers unpaid and nothing is given; each paid product gives its rubies and items, no-ads hides the ad spots.
+    [Fact]
+    public void InAppPurchaseGivesOnlyPaidProducts()
+    {
+        PlayManager play = TestGame.Launch();
+        play.PopupClose("DailyReward");
+        string store = Printed(() => Enumerable.Range(0, 10).ToList().ForEach(Shop.BuyCashItem));
+        Assert.Equal(9, store.Split("[store] purchase of com.talbero.cellsjourney.").Length - 1);
+        Assert.Equal(0, States._CURRENT_CASH);
+        Assert.Equal(new[] { 1, 1, 1 }, Items());
+        Assert.False(TestGame.Popup("ShopPurchaseComplete").activeSelf);
+
+        var products = new[] { ("noad", 200, 0), ("package_starter", 500, 10), ("package_item", 0, 30), ("ruby100", 100, 0),
+            ("ruby200", 200, 0), ("ruby500", 500, 0), ("ruby1500", 1500, 0), ("ruby3000", 3000, 0), ("ruby5000", 5000, 0) };
+        foreach (var (name, rubies, each) in products)
+        {
+            int cash = States._CURRENT_CASH;
+            int[] expected = Items().Select(n => n + each).ToArray();
+            var args = new PurchaseEventArgs(new Product(new ProductDefinition("com.talbero.cellsjourney." + name, ProductType.Consumable),
+                new ProductMetadata { isoCurrencyCode = "KRW", localizedPrice = 1000 }));
+            Assert.Equal(PurchaseProcessingResult.Complete, play.GetComponent<PurchasingManager>().ProcessPurchase(args));
+            Assert.Equal(cash + rubies, States._CURRENT_CASH);
+            Assert.Equal(expected, Items());
+            Assert.True(TestGame.Popup("ShopPurchaseComplete").activeSelf);
+        }
+        Assert.Equal(States.VALUE_TRUE, States._IS_NO_ADS);
+        Transform hud = GameObject.Find(Scenes.HUD).transform;
+        Assert.False(hud.Find("BannerLogo").gameObject.activeSelf);
+        Assert.False(hud.Find("HiddenMenu").gameObject.activeSelf);
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Job 12: an interstitial every 7th popup once stage 3 is cleared, the 90 s timer, no ads at all after the no-ads purchase.
+    [Fact]
+    public void InterstitialEverySeventhPopupAndNoneWithNoAds()
+    {
+        PlayManager play = TestGame.Launch();
+        AdsMananger ads = On<AdsMananger>("AdvertisementManager");
+        StatesAges.IS_CLEAR_AGES[2] = 2;
+        StatesAds.CURRENT_POPUP_OPEN_COUNT = 0;
+        Assert.DoesNotContain("interstitial shown", Printed(() => { for (int i = 0; i < 6; i++) play.PopupOpen("Option"); }));
+        Assert.Contains("interstitial shown", Printed(() => play.PopupOpen("Option")));
+        Assert.Equal(0, StatesAds.CURRENT_POPUP_OPEN_COUNT);
+        Assert.Contains("banner shown", Printed(ads.ShowAdmobBanner));
+
+        Engine.Run(89f);
+        Assert.False(StatesAds.ENABLE_INTERSTITIALAD_BY_TIME);
+        Engine.Run(1f);
+        Assert.True(StatesAds.ENABLE_INTERSTITIALAD_BY_TIME);
+
+        States._IS_NO_ADS = States.VALUE_TRUE;
+        string shown = Printed(() =>
+        {
+            for (int i = 0; i < 7; i++) play.PopupOpen("Option");
+            Assert.True(ads.ShowInterstitialAd());
+            ads.ShowAdmobBanner();
+        });
+        Assert.DoesNotContain("[ads]", shown);
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Job 14: sign-in at start refreshes the options; SetRank reports the total of top scores; each achievement once; the screens open.
+    [Fact]
+    public void PlayGamesSignsInAndReportsScoresAndAchievements()
+    {
+        TestGame.Launch();
+        Engine.Run(1.0f);   // sign-in answers a second after it was asked
+        GPGSManager gpgs = On<GPGSManager>("GPGSManager");
+        PlayGamesPlatform games = PlayGamesPlatform.Instance;
+        Assert.True(Social.localUser.authenticated);
+
+        States._TOUR_MODE_TOP_SCORE[0] = 100;
+        States._TOUR_MODE_TOP_SCORE[1] = 200;
+        States._RANK_MODE_TOP_SCORE[0] = 50;
+        gpgs.SetRank();
+        Assert.Equal(350, games.GetScore("YOUR_LEADERBOARD_ID_TOTAL_SCORE"));
+        Assert.Equal(50, games.GetScore("YOUR_LEADERBOARD_ID_RANK_01"));
+
+        gpgs.AchieveCombine(1);
+        gpgs.AchieveItemUse(30);
+        gpgs.AchieveTreasure(10);
+        States._CURRENT_TOUR_STAGE = 2;
+        gpgs.AchieveAgeClear(2);
+        foreach (string id in new[] { "COMBINE", "ITEM_USE_1", "TREASURE_1", "AGE_CLEAR_01" })
+        {
+            Assert.True(PlayerPrefs.HasKey("YOUR_ACHIEVEMENT_ID_" + id));
+            Assert.Equal(100.0, games.GetProgress("YOUR_ACHIEVEMENT_ID_" + id));
+        }
+        Assert.False(PlayerPrefs.HasKey("YOUR_ACHIEVEMENT_ID_TREASURE_2"));
+
+        Assert.Contains("[play games] leaderboards: YOUR_LEADERBOARD_ID_TOTAL_SCORE 350", Printed(gpgs.ShowLeaderboard));
+        Assert.Contains("[play games] achievements: YOUR_ACHIEVEMENT_ID_COMBINE 100%", Printed(gpgs.ShowAchievement));
+
+        PopupManager options = On<PopupManager>("PopupManager");
+        Assert.Equal(LanguageData.SIGN_IN_TITLE_GOOGLE, options.OptionSignIn.text);
+        Assert.Equal(LanguageData.OPTION_SOUND_BG_TITLE_ON, options.SoundBg.text);
+        Assert.Equal(LanguageData.OPTION_SOUND_EFFECT_TITLE_ON, options.SoundEffect.text);
+        Assert.Equal("-", options.Rank.text);
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Job 15: the stage's music fades in to 0.5, effects play, a game over's stinger fades the music out and mutes it.
+    [Fact]
+    public void MusicFadesInAndGameOverStingerFadesItOut()
+    {
+        PlayManager play = TestGame.Launch();
+        play.PopupClose("DailyReward");
+        AudioManager audio = On<AudioManager>("AudioManager");
+        AudioSource music = audio.GetComponent<AudioSource>();
+        Engine.Run(2f);
+        Assert.Same(audio.BGM[StatesAges.BGM_BY_STAGE[0]], music.clip);
+        Assert.True(music.isPlaying && !music.mute);
+        Assert.Equal(0.5f, music.volume);
+
+        PlayToGameOver(play);
+        bool fadedOut = false;
+        for (int i = 0; i < 120 && !fadedOut; i++)
+        {
+            Engine.Step();
+            fadedOut = music.volume <= 0.1f && music.mute;
+        }
+        Assert.True(fadedOut);
+        Assert.True(TestGame.Popup("Finish").activeSelf);
+        Assert.Equal(2, audio.PopupSound.oneShots.Count);
+        Assert.Single(audio.MoveSound.oneShots);
+        Assert.Single(audio.BridgeLowScoreSound.oneShots);
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Job 15: after a stage clear and after a game over the stinger plays, then the board's music comes back at 0.5.
+    [Fact]
+    public void MusicComesBackAfterStageClearAndGameOver()
+    {
+        PlayManager play = TestGame.Launch();
+        play.PopupClose("DailyReward");
+        AudioManager audio = On<AudioManager>("AudioManager");
+        AudioSource music = audio.GetComponent<AudioSource>();
+        Engine.Run(2f);
+        TestGame.SetBoard(play.mapData, (0, 0, 16), (0, 2, 32), (3, 3, 1));
+        Tap("Hexa33");
+        Tap("Hexa55");
+        Assert.True(TestGame.Popup("StageClearReward").activeSelf);
+        Engine.Run(6f);
+        Assert.Single(audio.BridgeClearSound.oneShots);
+        Assert.Same(audio.BGM[StatesAges.BGM_BY_STAGE[1]], music.clip);
+        Assert.True(music.volume == 0.5f && !music.mute);
+
+        play.PopupClose("StageClearReward");
+        PlayToGameOver(play);
+        Engine.Run(6f);
+        Assert.True(music.volume == 0.5f && !music.mute);
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Job 15: with music and effects off (saved options) the music plays muted and no effect or stinger sounds.
+    [Fact]
+    public void SoundOffSettingsSilenceMusicAndEffects()
+    {
+        TestGame.Fresh();
+        PlayerPrefs.SetInt(StatesPrefs.KEY_IS_FIRST, 1);
+        PlayerPrefs.SetInt(StatesPrefs.KEY_SOUND_BG, 1);
+        PlayerPrefs.SetInt(StatesPrefs.KEY_SOUND_EFFECT, 1);
+        PlayerPrefs.Save();
+        PlayManager play = TestGame.Launch(keepPrefs: true);
+        AudioManager audio = On<AudioManager>("AudioManager");
+        AudioSource music = audio.GetComponent<AudioSource>();
+        Engine.Run(2f);
+        Assert.True(music.isPlaying);
+        Assert.True(music.mute);
+
+        Shop.GetDoubleRewardByAds(5);
+        audio.BridgeLowScorePlayOneShot();
+        Engine.Run(2f);
+        Assert.Empty(audio.PopupSound.oneShots);
+        Assert.Empty(audio.ButtonSound.oneShots);
+        Assert.Empty(audio.BridgeLowScoreSound.oneShots);
+        Assert.Empty(Engine.Errors);
+    }
+}
