@@ -18,8 +18,8 @@ public static class Define
         fclb = 512,
         fcbh = 1024,
         fcbb = 2048,
-        fhhb = 4096,
-        fhha = 8192,
+        fhha = 4096,
+        fhhb = 8192,
         fahh = 16384,
         fahb = 32768
     }
