@@ -119,7 +119,7 @@ public static class Scenes
             for (int x = 0; x < 7; x++)
             {
                 GameObject cell = New("Hexa" + y + x, playView.transform, typeof(HexaObject), typeof(SpriteRenderer));
-                cell.transform.position = new Vector3(x * 0.8f - 2.4f, -y * 0.9f - (x % 2) * 0.45f + 2.0f, 0);
+                cell.transform.position = new Vector3(x * 0.8f - 2.4f, -y * 0.9f + (x % 2) * 0.45f + 2.0f, 0);
                 cell.GetComponent<SpriteRenderer>().sprite = Art("BaseHexa");
                 cell.GetComponent<HexaObject>().playManager = play;
                 cell.GetComponent<HexaObject>().touchPosition = touch;

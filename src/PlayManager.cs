@@ -118,17 +118,19 @@ public class PlayManager : MonoBehaviour
         int isSaved = IsRankMode() ? States._IS_SAVED_RANK_MODE : States._IS_SAVED_TOUR_MODE;
         if (isSaved != States.VALUE_TRUE)
         {
-            List<SimpleHexa> addHexa = new List<SimpleHexa>();
+            //튜토리얼은 준비된 Board와 다음 Hexa
             if (States._IS_TUTORIAL)
             {
                 mapData.CreateTutorialNextHexa();
             }
             else
             {
+                List<SimpleHexa> addHexa = new List<SimpleHexa>();
                 mapData.CreateNextHexaForStart();
+                mapData.AddNextHexa(ref addHexa);
+                mapData.CreateNextHexa();
             }
-            mapData.AddNextHexa(ref addHexa);
-            mapData.CreateNextHexa();
+            mapData.SaveData();
         }
 
         if (IsRankMode())

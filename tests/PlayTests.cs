@@ -1,0 +1,265 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class PlayTests
+{
+    private static void Tap(int y, int x)
+    {
+        Engine.Tap(GameObject.Find("PlayView").transform.Find("Hexa" + y + x).gameObject);
+    }
+
+    private static string Day(DateTime day)
+    {
+        return day.Year + "|" + day.Month + "|" + day.Day;
+    }
+
+    private static int[] Items()
+    {
+        return new[] { StatesItems.SELECT_DELETE_COUNT, StatesItems.HEXA_SWAP_COUNT, StatesItems.UPGRADE_COUNT };
+    }
+
+    // What the board and the next-cell preview show
+    private static string Seen(PlayManager play)
+    {
+        return string.Join(",", play.mapData.hexaMap.Cast<SimpleHexa>().Select(h => h.IsNotEmptyHexa() ? h.value : 0))
+            + " next " + string.Join(",", play.mapData.GetNextHexa().Select(h => h.value));
+    }
+
+    // A start after the first one: daily reward last taken on dailyDate, 77 rubies
+    private static PlayManager LaunchAgain(string dailyDate, int dailyCount = 0)
+    {
+        TestGame.Fresh();
+        PlayerPrefs.SetInt(StatesPrefs.KEY_IS_FIRST, 1);
+        PlayerPrefs.SetString(StatesPrefs.KEY_DAILY_DATE, dailyDate);
+        PlayerPrefs.SetInt(StatesPrefs.KEY_DAILY_COUNT, dailyCount);
+        PlayerPrefs.SetInt(StatesPrefs.KEY_CURRENT_CASH, 77);
+        PlayerPrefs.Save();
+        return TestGame.Launch(keepPrefs: true);
+    }
+
+    // Job 2: a first run starts the tutorial board and next cells; its notices lead to the first combine.
+    [Fact]
+    public void FirstRunTutorialLeadsToFirstCombine()
+    {
+        PlayManager play = TestGame.Launch();
+        play.PopupClose("DailyReward");
+        Assert.True(States._IS_TUTORIAL);
+        Assert.Equal(LanguageData.TUTORIALS_1, play.languageManager.NoticeText.text);
+        Assert.Equal(13, play.mapData.GetExistHexaCount());
+        Assert.Equal(new[] { 1, 2, 4, 8, 1 }, play.mapData.GetNextHexa().Select(h => h.value));
+
+        Tap(2, 3);
+        Assert.Equal(LanguageData.TUTORIALS_2, play.languageManager.NoticeText.text);
+        Tap(1, 2);
+        // the four 2s make an 8, which joins the three 8s
+        Assert.Equal(32, play.mapData.hexaMap[1, 2].value);
+        Assert.Equal(LanguageData.TUTORIALS_FINISH, play.languageManager.NoticeText.text);
+        Assert.False(States._IS_TUTORIAL);
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Job 3: a turn: a blocked path moves nothing, a combine scores, a plain move drops the next cells.
+    [Fact]
+    public void TurnMovesCombinesAndDropsNextCells()
+    {
+        PlayManager play = LaunchAgain(Day(DateTime.Today));
+        TestGame.SetBoard(play.mapData, (0, 0, 4), (0, 1, 8), (1, 0, 8), (1, 1, 8), (5, 0, 2), (5, 1, 2), (5, 2, 2), (0, 6, 2));
+
+        Tap(3, 3);
+        Assert.Equal(LanguageData.SELECT_HEXA, play.languageManager.NoticeText.text);
+        Assert.NotNull(GameObject.Find("TouchPosition(Clone)"));
+        Tap(0, 0);
+        Tap(3, 3);
+        Assert.Equal(LanguageData.NO_PATH, play.languageManager.NoticeText.text);
+        Assert.Equal(4, play.mapData.hexaMap[0, 0].value);
+        Assert.Equal(8, play.mapData.GetExistHexaCount());
+
+        Tap(0, 6);
+        Tap(5, 3);
+        Assert.Equal(8, play.mapData.hexaMap[5, 3].value);
+        Assert.Equal(5, play.mapData.GetExistHexaCount());
+        Assert.Equal("8", play.languageManager.CurrentScore.text);
+
+        int next = play.mapData.GetNextHexa().Count;
+        Tap(5, 3);
+        Tap(3, 6);
+        Assert.Equal(8, play.mapData.hexaMap[3, 6].value);
+        Assert.Equal(5 + next, play.mapData.GetExistHexaCount());
+        Assert.InRange(play.mapData.GetNextHexa().Count, 2, 3);
+        Assert.NotNull(play.PlayView.transform.Find("Hexa36/Number").GetComponent<SpriteRenderer>().sprite);
+        Assert.NotNull(play.NextHexaSprites[1].sprite);
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Job 3: the cells the rules join (HexaMapData.GetNeighbor) sit side by side on the screen.
+    [Fact]
+    public void NeighbourCellsTouchOnScreen()
+    {
+        PlayManager play = LaunchAgain(Day(DateTime.Today));
+        TestGame.SetBoard(play.mapData);
+        Func<string, Vector3> at = name => play.PlayView.transform.Find(name).position;
+        float side = Vector3.Distance(at("Hexa00"), at("Hexa10"));
+        var neighbours = new List<HexaNode>();
+        play.mapData.GetNeighbor(HexaNode.Create(1, 2), ref neighbours);
+
+        Assert.Equal(6, neighbours.Count);
+        Assert.All(neighbours, n => Assert.InRange(Vector3.Distance(at("Hexa21"), at("Hexa" + n.y + n.x)), side * 0.9f, side * 1.1f));
+    }
+
+    // Job 4: a turn that puts both limit values on the board clears the stage and opens the next one.
+    [Fact]
+    public void BothLimitValuesClearTheStage()
+    {
+        PlayManager play = LaunchAgain(Day(DateTime.Today));
+        // stage 1 (index 0) asks for 16 and 32: the fourth 4 makes the 16
+        TestGame.SetBoard(play.mapData, (0, 0, 32), (5, 0, 4), (5, 1, 4), (5, 2, 4), (2, 5, 4));
+        Tap(2, 5);
+        Tap(5, 3);
+
+        Assert.Equal(new[] { 2, 1, 0 }, StatesAges.IS_CLEAR_AGES.Take(3));
+        Assert.Equal(1, States._CURRENT_TOUR_STAGE);
+        Assert.Equal(new[] { 1, 1, 1 }, Items());
+        Assert.True(TestGame.Popup("StageClearReward").activeSelf);
+        Assert.Equal(LanguageData.ITEM_REWARD[3, 0], play.languageManager.ClearRewardContent.text);
+        Assert.Equal(64, States._LIMIT_HEXA_VALUE_A);
+        Assert.Equal(5, play.mapData.GetExistHexaCount());
+        Assert.DoesNotContain(play.mapData.hexaMap.Cast<SimpleHexa>(), h => h.value > 8);
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Job 5: a turn that fills the board ends the game with a high, then a low score.
+    [Fact]
+    public void FullBoardEndsTheGame()
+    {
+        PlayManager play = LaunchAgain(Day(DateTime.Today));
+        FillBoardAndPlay(play, 50);
+        Assert.True(TestGame.Popup("Finish").activeSelf);
+        Assert.Equal("50", play.languageManager.FinishCurrentScore.text);
+        Assert.Equal(LanguageData.FINISH_RESULT_TITLE_HIGH, play.languageManager.FinishTitle.text);
+        Assert.StartsWith("50|", PlayerPrefs.GetString(StatesPrefs.KEY_TOP_SCORE));
+        Assert.Equal("0", play.languageManager.CurrentScore.text);
+        Assert.Equal(5, play.mapData.GetExistHexaCount());
+
+        play.PopupClose("Finish");
+        FillBoardAndPlay(play, 20);
+        Assert.Equal("20", play.languageManager.FinishCurrentScore.text);
+        Assert.Equal(LanguageData.FINISH_RESULT_TITLE_LOW, play.languageManager.FinishTitle.text);
+        Assert.Equal(50, States._TOUR_MODE_TOP_SCORE[0]);
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Leaves as many cells empty at the end of row 5 as next cells wait, then moves the 256 down
+    private static void FillBoardAndPlay(PlayManager play, int score)
+    {
+        int[] values = { 4, 8, 64 };
+        int empty = play.mapData.GetNextHexa().Count;
+        var cells = new List<(int, int, int)>();
+        for (int y = 0; y < 6; y++)
+        {
+            for (int x = 0; x < 7; x++)
+            {
+                // no two neighbours alike: three colours over the axial coordinates
+                int colour = ((x - y + (x + 1) / 2) % 3 + 3) % 3;
+                if (y < 5 || x < 7 - empty) cells.Add((y, x, y == 4 && x == 6 ? 256 : values[colour]));
+            }
+        }
+        TestGame.SetBoard(play.mapData, cells.ToArray());
+        States._CURRENT_TOUR_SCORE = score;
+        Tap(4, 6);
+        Tap(5, 6);
+    }
+
+    // Job 6: after a turn, a second start brings back the board, next cells, score, items and rubies.
+    [Fact]
+    public void SecondStartResumesTheGame()
+    {
+        PlayManager play = LaunchAgain(Day(DateTime.Today.AddDays(-1)));
+        play.PopupClose("DailyReward");
+        TestGame.SetBoard(play.mapData, (5, 0, 2), (5, 1, 2), (5, 2, 2), (0, 6, 2));
+        Tap(0, 6);
+        Tap(5, 3);
+        Tap(5, 3);
+        Tap(3, 3);
+        string before = Seen(play);
+
+        play = TestGame.Launch(keepPrefs: true);
+        Assert.Equal(before, Seen(play));
+        Assert.Equal("8", play.languageManager.CurrentScore.text);
+        Assert.Equal(new[] { 1, 1, 1 }, Items());
+        Assert.Equal("77", play.RubyText.text);
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Job 6: a start with no turn played yet brings back the board it showed.
+    [Fact]
+    public void SecondStartWithoutATurnResumesTheBoard()
+    {
+        PlayManager play = LaunchAgain(Day(DateTime.Today));
+        string before = Seen(play);
+
+        play = TestGame.Launch(keepPrefs: true);
+        Assert.Equal(before, Seen(play));
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Job 7: the first start on a new day gives the day's items once; a second start that day nothing.
+    [Fact]
+    public void DailyRewardOncePerDay()
+    {
+        // the last day of the week: three of each item, then the count starts over
+        PlayManager play = LaunchAgain(Day(DateTime.Today.AddDays(-1)), 6);
+        Assert.True(TestGame.Popup("DailyReward").activeSelf);
+        Assert.Equal(LanguageData.ITEM_REWARD[3, 2], play.languageManager.DailyRewardContent.text);
+        Assert.Equal(new[] { 3, 3, 3 }, Items());
+        Assert.Equal("3", play.languageManager.ItemSwapCountText.text);
+        Assert.Equal(0, StatesItems.DAILY_COUNT);
+
+        play = TestGame.Launch(keepPrefs: true);
+        Assert.False(TestGame.Popup("DailyReward").activeSelf);
+        Assert.Equal(new[] { 3, 3, 3 }, Items());
+        Assert.Equal(0, StatesItems.DAILY_COUNT);
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Job 8: the treasure shows on an empty cell at 120 s for about 10 s, takes a picked cell, or gives rubies.
+    [Fact]
+    public void TreasureShowsThenGivesRubies()
+    {
+        PlayManager play = LaunchAgain(Day(DateTime.Today));
+        TestGame.SetBoard(play.mapData, (0, 0, 4));
+        Engine.Run(States.PRESENT_HEXA_START_TIME + 0.5f);
+        GameObject treasure = GameObject.Find("PresentHexa");
+        SimpleHexa cell = play.presentHexaManager.GetPresentHexa();
+        Assert.True(play.mapData.hexaMap[cell.y, cell.x].IsEmptyHexa());
+        Assert.Equal(play.PlayView.transform.Find("Hexa" + cell.y + cell.x).position, treasure.transform.position);
+        Engine.Run(9f);
+        Assert.True(treasure.activeSelf);
+        Engine.Run(2.5f);
+        Assert.False(treasure.activeSelf);
+
+        // the next one, 130 s after the first
+        Engine.Run(States.PRESENT_HEXA_REPEAT_TIME - 11.5f);
+        Assert.True(treasure.activeSelf);
+        cell = play.presentHexaManager.GetPresentHexa();
+        Tap(0, 0);
+        Engine.Tap(treasure);
+        Assert.Equal(4, play.mapData.hexaMap[cell.y, cell.x].value);
+        Assert.False(TestGame.Popup("Treasure").activeSelf);
+        Engine.Step();
+        cell = play.presentHexaManager.GetPresentHexa();
+        Assert.True(play.mapData.hexaMap[cell.y, cell.x].IsEmptyHexa());
+
+        Engine.Tap(treasure);
+        Assert.True(TestGame.Popup("Treasure").activeSelf);
+        Assert.False(treasure.activeSelf);
+        play.GetComponent<ShopManager>().ClickTreasureYes();
+        Assert.InRange(States._CURRENT_CASH, 77 + 20, 77 + 25);
+        Assert.Equal(States._CURRENT_CASH.ToString(), play.RubyText.text);
+        Assert.False(TestGame.Popup("Treasure").activeSelf);
+        Assert.True(TestGame.Popup("TreasureReward").activeSelf);
+        Assert.Empty(Engine.Errors);
+    }
+}
