@@ -241,6 +241,7 @@ public class ScriptTests
     public void FadersFade()
     {
         TestGame.Fresh();
+        UnityEngine.Random.InitState(7);   // the star starts fading after a random number of frames
         Star star = Make<Star>(typeof(SpriteRenderer));
         star.sprite = star.GetComponent<SpriteRenderer>();
         SpriteRenderer wave = Make<WaveBlink>(typeof(SpriteRenderer)).GetComponent<SpriteRenderer>();
