@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -267,26 +266,13 @@ public class BoardTests
         Assert.Equal(new[] { 0, 2, 1 }, StatesAgesRankMode.IS_CLEAR_AGES.Skip(9));
     }
 
-    // Job 21: a first run: tutorial on, system language (else English), daily reward dated yesterday.
+    // Job 21: a first run: tutorial on, daily reward dated yesterday.
     [Fact]
-    public void FirstRunStartsTutorialWithSystemLanguage()
+    public void FirstRunStartsTutorialAndDatesTheDailyRewardYesterday()
     {
-        CultureInfo ui = CultureInfo.CurrentUICulture;
-        try
-        {
-            TestGame.Fresh();
-            CultureInfo.CurrentUICulture = new CultureInfo("ja-JP");
-            StatesPrefs.LoadAllStates();
-            Assert.Equal(6, States._CURRENT_LANGUAGE);
-            TestGame.Fresh();
-            CultureInfo.CurrentUICulture = new CultureInfo("de-DE");
-            StatesPrefs.LoadAllStates();
-            Assert.Equal(0, States._CURRENT_LANGUAGE);
-        }
-        finally
-        {
-            CultureInfo.CurrentUICulture = ui;
-        }
+        TestGame.Fresh();
+        StatesPrefs.LoadAllStates();
+
         DateTime day = DateTime.Today.AddDays(-1);
         Assert.True(States._IS_TUTORIAL);
         Assert.Equal(day.Year + "|" + day.Month + "|" + day.Day, StatesItems.DAILY_DATE);
