@@ -19,8 +19,6 @@ namespace UnityEngine
     {
         public float x, y;
         public Vector2(float x, float y) { this.x = x; this.y = y; }
-        public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
-        public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
         public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
         public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
         public override string ToString() { return string.Format(CultureInfo.InvariantCulture, "({0:F2}, {1:F2})", x, y); }
@@ -30,8 +28,6 @@ namespace UnityEngine
     {
         public float x, y, z;
         public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-        public Vector3(float x, float y) { this.x = x; this.y = y; this.z = 0; }
-        public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
         public static Vector3 one { get { return new Vector3(1, 1, 1); } }
         public float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
         public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
@@ -108,8 +104,8 @@ namespace UnityEngine
 
     public static class Debug
     {
-        /// <summary>Printed only when Engine.Verbose is set, so the start's screen stays readable.</summary>
-        public static void Log(object message) { if (Engine.Verbose) Console.WriteLine("[log] " + message); }
+        /// <summary>To standard error, so the start's screen on standard output stays readable.</summary>
+        public static void Log(object message) { Console.Error.WriteLine("[log] " + message); }
     }
 
     public static class Time
@@ -118,7 +114,7 @@ namespace UnityEngine
         public static float deltaTime { get; internal set; }
     }
 
-    public enum ScreenOrientation { Portrait, LandscapeLeft }
+    public enum ScreenOrientation { Portrait }
 
     public static class Screen
     {
@@ -253,7 +249,6 @@ namespace UnityEngine
             return ReferenceEquals(a, b);
         }
         public static bool operator !=(Object a, Object b) { return !(a == b); }
-        public static implicit operator bool(Object o) { return o != null; }
         public override bool Equals(object o) { return ReferenceEquals(this, o); }
         public override int GetHashCode() { return base.GetHashCode(); }
 
@@ -281,8 +276,6 @@ namespace UnityEngine
         internal bool prefab;
         private bool active = true;
         public Transform transform { get; private set; }
-
-        public GameObject() : this("New Game Object") { }
 
         /// <summary>With typeof(RectTransform) among the components the object gets a RectTransform.</summary>
         public GameObject(string name, params Type[] components)
@@ -314,8 +307,6 @@ namespace UnityEngine
             c.gameObject = this;
             components.Add(c);
         }
-
-        public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
         public Component AddComponent(Type type)
         {
@@ -370,8 +361,6 @@ namespace UnityEngine
 
         public Transform parent { get { return parentTransform; } }
         public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
-        public int childCount { get { return children.Count; } }
-        public Transform GetChild(int index) { return children[index]; }
         public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
 
         /// <summary>World position: the parents' positions added up (the stand-in neither rotates nor scales).</summary>
@@ -460,7 +449,6 @@ namespace UnityEngine
         public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
         public void CancelInvoke() { Engine.CancelInvoke(this, null); }
         public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
-        public static void print(object message) { Console.WriteLine(message); }
     }
 
     public class Sprite : Object { }
@@ -515,7 +503,6 @@ namespace UnityEngine
     public static class Engine
     {
         public const float FrameTime = 1f / 60f;
-        public static bool Verbose;
         /// <summary>The exceptions the objects' messages threw, in order.</summary>
         public static List<Exception> Errors = new List<Exception>();
         internal static List<GameObject> roots = new List<GameObject>();
