@@ -166,8 +166,8 @@ private Text rankText;
     }
 
     /// <summary>
-    /// Pushes the same scores as ShowLeaderboard without opening any UI, and does nothing when
-    /// signed out.
+    /// Pushes the same scores as ShowLeaderboard without opening any UI, then looks up the
+    /// player's rank; does nothing when signed out.
     /// </summary>
     public void SetRank()
     {
@@ -186,6 +186,8 @@ private Text rankText;
                 Social.ReportScore(States._RANK_MODE_TOP_SCORE[i], GPGSRank[i], success => {
                 });
             }
+
+            GetRank();
         }
     }
 

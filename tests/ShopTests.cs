@@ -247,7 +247,7 @@ public class ShopTests
         Assert.Equal(LanguageData.SIGN_IN_TITLE_GOOGLE, options.OptionSignIn.text);
         Assert.Equal(LanguageData.OPTION_SOUND_BG_TITLE_ON, options.SoundBg.text);
         Assert.Equal(LanguageData.OPTION_SOUND_EFFECT_TITLE_ON, options.SoundEffect.text);
-        Assert.Equal("-", options.Rank.text);
+        Assert.Equal("1", options.Rank.text);   // SetRank looked the rank up: the player leads the total board
         Assert.Empty(Engine.Errors);
     }
 
