@@ -1068,6 +1068,9 @@ public static class StatesPrefs
             // 일일 체크 초기화
             StatesItems.DAILY_DATE = date;
             SaveDailyAdsStates();
+
+            // 시스템 언어로 정한 언어 저장 (다음 실행부터는 저장된 언어)
+            SaveLanguage();
         }
     }
 }

@@ -102,6 +102,9 @@ public class ScriptTests
                 States._CURRENT_LANGUAGE = -1;
                 StatesPrefs.LoadAllStates();
                 Assert.Equal(language, States._CURRENT_LANGUAGE);
+                TestGame.Fresh(keepPrefs: true);   // the next start keeps it
+                StatesPrefs.LoadAllStates();
+                Assert.Equal(language, States._CURRENT_LANGUAGE);
             }
         }
         finally
