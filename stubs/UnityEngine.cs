@@ -694,7 +694,16 @@ namespace UnityEngine
             while (co.stack.Count > 0)
             {
                 IEnumerator top = co.stack.Peek();
-                if (!top.MoveNext())
+                bool more;
+                try { more = top.MoveNext(); }
+                catch (Exception e)
+                {
+                    // Logged like a message's exception; the coroutine ends.
+                    Errors.Add(e);
+                    Console.Error.WriteLine("[error] " + co.owner.GetType().Name + " coroutine: " + e);
+                    break;
+                }
+                if (!more)
                 {
                     co.stack.Pop();
                     continue;
