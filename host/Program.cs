@@ -58,6 +58,7 @@ public static class Program
             }
             Console.Write(Render());
         }
+        Engine.Quit();
         PlayerPrefs.Save();
         return 0;
     }
@@ -95,16 +96,18 @@ public static class Program
         if (go == null) return "no object named " + objectName;
         foreach (MonoBehaviour component in go.GetComponents<MonoBehaviour>())
         {
+            // the arguments given, then the defaults of the optional parameters left
+            int given = argument == null ? 0 : 1;
             MethodInfo method = component.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public)
-                .FirstOrDefault(m => m.Name == methodName && m.GetParameters().Length == (argument == null ? 0 : 1));
+                .FirstOrDefault(m => m.Name == methodName && m.GetParameters().Length >= given && m.GetParameters().Count(p => !p.IsOptional) <= given);
             if (method == null) continue;
-            object[] parameters = new object[0];
+            object[] parameters = method.GetParameters().Select(p => p.DefaultValue).ToArray();
             if (argument != null)
             {
                 Type type = method.GetParameters()[0].ParameterType;
                 int number;
                 if (type == typeof(int) && !int.TryParse(argument, out number)) return methodName + " takes a number";
-                parameters = new[] { type == typeof(int) ? (object)int.Parse(argument) : argument };
+                parameters[0] = type == typeof(int) ? (object)int.Parse(argument) : argument;
             }
             method.Invoke(component, parameters);
             Engine.Step();

@@ -62,7 +62,7 @@ public class PlayManager : MonoBehaviour
         UpdateHiddenMenu();
         UpdateBannerLogo();
         UpdateNewAgeNotice();
-        FirebaseManager.PlayStage();
+        StartLevel();
 
         if (States._IS_TUTORIAL)
         {
@@ -78,6 +78,20 @@ public class PlayManager : MonoBehaviour
 
     void Update()
     {
+    }
+
+    // 앱 종료, 일시정지 때 전체 저장
+    void OnApplicationQuit()
+    {
+        StatesPrefs.SaveAllStates();
+    }
+
+    void OnApplicationPause(bool pause)
+    {
+        if (pause)
+        {
+            StatesPrefs.SaveAllStates();
+        }
     }
 
     // 현재 모드의 스테이지와 점수
@@ -106,6 +120,31 @@ public class PlayManager : MonoBehaviour
         {
             States._CURRENT_TOUR_SCORE = score;
         }
+    }
+
+    // 스테이지 이름 (LanguageData.STAGE)
+    private string GetStageText(int stage)
+    {
+        return LanguageData.STAGE.Replace("[stage_num]", (stage + 1).ToString("D3"));
+    }
+
+    // 새 Board 시작 : 현재 모드의 스테이지 표시, 레벨 시작 기록
+    private void StartLevel()
+    {
+        languageManager.MainStage.text = GetStageText(GetCurrentStage());
+        FirebaseManager.PlayStage();
+    }
+
+    // 최고 점수 갱신 여부
+    private bool UpdateTopScore(int stage, int score)
+    {
+        int[] topScore = IsRankMode() ? States._RANK_MODE_TOP_SCORE : States._TOUR_MODE_TOP_SCORE;
+        if (score <= topScore[stage])
+        {
+            return false;
+        }
+        topScore[stage] = score;
+        return true;
     }
 
     // Board 생성 : 저장된 Board가 없으면 첫 Hexa들을 셋팅
@@ -332,6 +371,15 @@ public class PlayManager : MonoBehaviour
         AddItems(StatesItems.CLEAR_ITEM_TYPE[stage], StatesItems.CLEAR_ITEM_COUNT[stage]);
         languageManager.ClearRewardContent.text = GetItemRewardText(StatesItems.CLEAR_ITEM_TYPE[stage], StatesItems.CLEAR_ITEM_COUNT[stage]);
         PopupOpen("StageClearReward");
+
+        //클리어 팝업 : 세계지도의 이름, 클리어 점수
+        int score = GetCurrentScore();
+        UpdateTopScore(stage, score);
+        languageManager.StageClearStage.text = GetStageText(stage);
+        languageManager.StageClearName.text = IsRankMode() ? languageManager.SelectAgeContentTitleRank[stage].text : languageManager.SelectAgeContentTitle[stage].text;
+        languageManager.StageClearSubName.text = IsRankMode() ? string.Empty : languageManager.SelectAgeContentSubTitle[stage].text;
+        languageManager.StageClearScore.text = score.ToString();
+        PopupOpenNoSound("StageClear");
         audioManager.BridgeClearPlayOneShot();
         gpgsManager.AchieveAgeClear(stage);
         FirebaseManager.NewProgressionEvent((IsRankMode() ? "RANK" : "TOUR") + stage, GetCurrentScore());
@@ -360,13 +408,8 @@ public class PlayManager : MonoBehaviour
     {
         int stage = GetCurrentStage();
         int score = GetCurrentScore();
-        int[] topScore = IsRankMode() ? States._RANK_MODE_TOP_SCORE : States._TOUR_MODE_TOP_SCORE;
-        bool isWin = score > topScore[stage];
+        bool isWin = UpdateTopScore(stage, score);
 
-        if (isWin)
-        {
-            topScore[stage] = score;
-        }
         if (IsRankMode())
         {
             States._FINISH_TYPE_WIN_RANK = isWin;
@@ -423,6 +466,7 @@ public class PlayManager : MonoBehaviour
         }
         ageSpriteManager.SetAgeState();
         StartStage();
+        StartLevel();
     }
 
     // 출석 보상 : 오늘 처음 실행이면 지급
@@ -530,6 +574,16 @@ public class PlayManager : MonoBehaviour
         presentHexaManager.Hide();
     }
 
+    // 선물 버튼 : 선물이 준비되었을 때만 Present 팝업
+    public void ClickPresentGet()
+    {
+        if (!States._IS_PRESENT_READY)
+        {
+            return;
+        }
+        PopupOpen("Present");
+    }
+
     public void TreasurePlayOneShot()
     {
         audioManager.TreasurePlayOneShot();
@@ -601,9 +655,6 @@ public class PlayManager : MonoBehaviour
             case 105:
                 content = LanguageData.SHOP_ITEM_UPGRADE_EXPLAIN24;
                 break;
-            case 201:
-                content = LanguageData.COLLECT_SHOP_TABLE_LUXURY_WOODEN;
-                break;
             case 1000:
                 content = LanguageData.SHOP_RUBY_ADS + " X " + rubies;
                 break;
@@ -628,13 +679,18 @@ public class PlayManager : MonoBehaviour
     {
         if (States._CURRENT_ITEM_DOUBLE_SCORE_TIME > 0)
         {
+            //버프가 켜질 때만 버프 시간 셋팅 (이후는 BuffManager가 감소)
+            if (!States._CURRENT_DOUBLE_SOCRE_COOL_TIME)
+            {
+                States._CURRENT_BUFF_TIME = States._CURRENT_ITEM_DOUBLE_SCORE_TIME;
+            }
             States._CURRENT_DOUBLE_SOCRE_COOL_TIME = true;
-            States._CURRENT_BUFF_TIME = States._CURRENT_ITEM_DOUBLE_SCORE_TIME;
             buffManager.gameObject.SetActive(true);
         }
         else
         {
             States._CURRENT_DOUBLE_SOCRE_COOL_TIME = false;
+            buffManager.gameObject.SetActive(false);
         }
 
         if (States._IS_PRESENT_READY)
@@ -650,7 +706,7 @@ public class PlayManager : MonoBehaviour
     public void FinishSpecialAds(int itemType, int count)
     {
         languageManager.SpecialRewardContent.text = GetItemRewardText(itemType, count);
-        PopupOpenNoSound("Special");
+        PopupCloseAndOpen("Special", "SpecialReward");
     }
 
     public void FinishTreasureAds(int type, int rubies)

@@ -609,6 +609,15 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>The program ends: OnApplicationQuit on each running behaviour.</summary>
+        public static void Quit()
+        {
+            foreach (MonoBehaviour mb in behaviours.ToList())
+            {
+                if (Runs(mb)) Send(mb, "OnApplicationQuit");
+            }
+        }
+
         /// <summary>A tap on the object: OnMouseDown on each of its active behaviours.</summary>
         public static void Tap(GameObject go)
         {

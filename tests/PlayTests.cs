@@ -28,11 +28,12 @@ public class PlayTests
             + " next " + string.Join(",", play.mapData.GetNextHexa().Select(h => h.value));
     }
 
-    // A start after the first one: daily reward last taken on dailyDate, 77 rubies
+    // A start after the first one, saved yesterday: daily reward last taken on dailyDate, 77 rubies
     private static PlayManager LaunchAgain(string dailyDate, int dailyCount = 0)
     {
         TestGame.Fresh();
         PlayerPrefs.SetInt(StatesPrefs.KEY_IS_FIRST, 1);
+        PlayerPrefs.SetString(StatesPrefs.KEY_SAVE_TIME, DateTime.Now.AddDays(-1).ToString());
         PlayerPrefs.SetString(StatesPrefs.KEY_DAILY_DATE, dailyDate);
         PlayerPrefs.SetInt(StatesPrefs.KEY_DAILY_COUNT, dailyCount);
         PlayerPrefs.SetInt(StatesPrefs.KEY_CURRENT_CASH, 77);
@@ -124,6 +125,15 @@ public class PlayTests
         Assert.Equal(new[] { 1, 1, 1 }, Items());
         Assert.True(TestGame.Popup("StageClearReward").activeSelf);
         Assert.Equal(LanguageData.ITEM_REWARD[3, 0], play.languageManager.ClearRewardContent.text);
+        // the clear popup names the cleared stage as the world map does, with its score, now the top score
+        LanguageManager texts = play.languageManager;
+        Assert.True(TestGame.Popup("StageClear").activeSelf);
+        Assert.Equal(new[] { LanguageData.STAGE.Replace("[stage_num]", "001"), texts.SelectAgeContentTitle[0].text, texts.SelectAgeContentSubTitle[0].text, "16" },
+            new[] { texts.StageClearStage.text, texts.StageClearName.text, texts.StageClearSubName.text, texts.StageClearScore.text });
+        Assert.Equal(16, States._TOUR_MODE_TOP_SCORE[0]);
+        // the next stage's board starts as at a scene start: its label, its level start logged
+        Assert.Equal(LanguageData.STAGE.Replace("[stage_num]", "002"), texts.MainStage.text);
+        Assert.Contains(AnalyticsLog.Events, e => e.name == "level_start" && e.parameters.ContainsValue("TOUR1"));
         Assert.Equal(64, States._LIMIT_HEXA_VALUE_A);
         Assert.Equal(5, play.mapData.GetExistHexaCount());
         Assert.DoesNotContain(play.mapData.hexaMap.Cast<SimpleHexa>(), h => h.value > 8);
@@ -184,10 +194,18 @@ public class PlayTests
         Tap(5, 3);
         Tap(3, 3);
         string before = Seen(play);
+        play.GetComponent<ShopManager>().DoubleScoreItemByAds();
+        Engine.Run(10f);
+        Engine.Quit();
 
         play = TestGame.Launch(keepPrefs: true);
         Assert.Equal(before, Seen(play));
         Assert.Equal("8", play.languageManager.CurrentScore.text);
+        // the quit saved all: today's quests, the moves, the double score left
+        Assert.Equal(1, StatesQuest.CURRENT_DAILY_COMBINE_COUNT);
+        Assert.Equal(2, States._TOTAL_MOVE_COUNT);
+        Assert.InRange(States._CURRENT_ITEM_DOUBLE_SCORE_TIME, 169, 171);
+        Assert.Equal(BuffManager.SecToString(States._CURRENT_ITEM_DOUBLE_SCORE_TIME), play.buffManager.buffTime.text);
         Assert.Equal(new[] { 1, 1, 1 }, Items());
         Assert.Equal("77", play.RubyText.text);
         Assert.Empty(Engine.Errors);

@@ -68,23 +68,40 @@ public class ShopTests
         Shop.GetDoubleRewardByAds(4);
         Assert.Equal(new[] { 3, 3, 3 }, Items());
 
+        play.PopupOpen("Special");
         Shop.ClickSpecialYes();
         int kind = Array.FindIndex(Items(), n => n != 3);
-        Assert.True(TestGame.Popup("Special").activeSelf);
+        Assert.False(TestGame.Popup("Special").activeSelf);
+        Assert.True(TestGame.Popup("SpecialReward").activeSelf);
         Assert.Equal(LanguageData.ITEM_REWARD[2 - kind, Items()[kind] - 4], play.languageManager.SpecialRewardContent.text);
 
+        // the HUD gift opens its popup when ready, not during the 300 s wait
+        play.ClickPresentGet();
+        Assert.True(TestGame.Popup("Present").activeSelf);
         Shop.ClickShopRubyByAds();
         Assert.InRange(States._CURRENT_CASH, 40, 60);
         Assert.False(States._IS_PRESENT_READY);
         Assert.Equal(300f, States.PRESENT_REMAIN_TIME);
         Assert.True(TestGame.Popup("ShopPurchaseComplete").activeSelf);
+        play.PopupClose("Present");
+        play.ClickPresentGet();
+        Assert.False(TestGame.Popup("Present").activeSelf);
 
         Shop.DoubleScoreItemByAds();
         Assert.Equal(180, States._CURRENT_ITEM_DOUBLE_SCORE_TIME);
         Assert.True(play.buffManager.gameObject.activeSelf);
-        Engine.Run(2f);
-        Assert.Equal(178, States._CURRENT_ITEM_DOUBLE_SCORE_TIME);
-        Assert.Equal("02:58", play.buffManager.buffTime.text);
+        Engine.Run(60f);
+        int left = States._CURRENT_ITEM_DOUBLE_SCORE_TIME;
+        Assert.Equal(120, left);
+        Assert.Contains(play.buffManager.buffTime.text, new[] { BuffManager.SecToString(left), BuffManager.SecToString(left + 1) });
+        for (int i = 0; i < 120; i++)
+        {
+            Engine.Step();   // the buff timer keeps with the double score left, never behind it
+            Assert.InRange(States._CURRENT_BUFF_TIME - States._CURRENT_ITEM_DOUBLE_SCORE_TIME, 0, 1);
+        }
+        Engine.Run(118.5f);
+        Assert.Equal(0, States._CURRENT_ITEM_DOUBLE_SCORE_TIME);
+        Assert.False(play.buffManager.gameObject.activeSelf);
         Assert.Empty(Engine.Errors);
     }
 
@@ -135,6 +152,7 @@ public class ShopTests
             play.PopupClose("ShopPurchaseComplete");
         }
         Assert.Equal(0, States.COLLECT_TABLE[1]);
+        Assert.Equal(LanguageData.SHOP_PURCHASE_COMPLETE_CONTENT, play.languageManager.ShopPurchaseCompleteContent.text);
 
         Shop.BuyItem(100);
         Assert.True(TestGame.Popup("NotEnoughRuby").activeSelf);
@@ -156,19 +174,25 @@ public class ShopTests
     {
         PlayManager play = TestGame.Launch();
         play.PopupClose("DailyReward");
+        // the ids PurchasingManager registered with the store
+        var controller = (IStoreController)typeof(PurchasingManager).GetField("controller", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            .GetValue(play.GetComponent<PurchasingManager>());
+        string[] ids = controller.products.all.Select(p => p.definition.id).ToArray();
         string store = Printed(() => Enumerable.Range(0, 10).ToList().ForEach(Shop.BuyCashItem));
-        Assert.Equal(9, store.Split("[store] purchase of com.talbero.cellsjourney.").Length - 1);
+        Assert.Equal(9, store.Split("[store] purchase of ").Length - 1);
+        Assert.All(ids, id => Assert.Contains("[store] purchase of " + id + ": not paid", store));
         Assert.Equal(0, States._CURRENT_CASH);
         Assert.Equal(new[] { 1, 1, 1 }, Items());
         Assert.False(TestGame.Popup("ShopPurchaseComplete").activeSelf);
 
-        var products = new[] { ("noad", 200, 0), ("package_starter", 500, 10), ("package_item", 0, 30), ("ruby100", 100, 0),
-            ("ruby200", 200, 0), ("ruby500", 500, 0), ("ruby1500", 1500, 0), ("ruby3000", 3000, 0), ("ruby5000", 5000, 0) };
-        foreach (var (name, rubies, each) in products)
+        // no ads, starter package, item package, then the six ruby products
+        var products = new[] { (200, 0), (500, 10), (0, 30), (100, 0), (200, 0), (500, 0), (1500, 0), (3000, 0), (5000, 0) };
+        Assert.Equal(products.Length, ids.Length);
+        foreach (var (id, (rubies, each)) in ids.Zip(products))
         {
             int cash = States._CURRENT_CASH;
             int[] expected = Items().Select(n => n + each).ToArray();
-            var args = new PurchaseEventArgs(new Product(new ProductDefinition("com.talbero.cellsjourney." + name, ProductType.Consumable),
+            var args = new PurchaseEventArgs(new Product(new ProductDefinition(id, ProductType.Consumable),
                 new ProductMetadata { isoCurrencyCode = "KRW", localizedPrice = 1000 }));
             Assert.Equal(PurchaseProcessingResult.Complete, play.GetComponent<PurchasingManager>().ProcessPurchase(args));
             Assert.Equal(cash + rubies, States._CURRENT_CASH);
@@ -199,6 +223,9 @@ public class ShopTests
         Assert.False(StatesAds.ENABLE_INTERSTITIALAD_BY_TIME);
         Engine.Run(1f);
         Assert.True(StatesAds.ENABLE_INTERSTITIALAD_BY_TIME);
+
+        // a click on a method with an optional parameter leaves it at its default
+        Assert.Contains("interstitial shown", Printed(() => Assert.Null(Program.Execute("click AdvertisementManager ShowInterstitialAd"))));
 
         States._IS_NO_ADS = States.VALUE_TRUE;
         string shown = Printed(() =>
