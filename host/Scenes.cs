@@ -33,7 +33,7 @@ public static class Scenes
         { "FinishCanvas", "Finish" }, { "FinishCurrentScore", "Finish" }, { "SelectAge", "SelectAge" },
         { "SelAgeWarning", "SelAgeWarning" }, { "StageClear", "StageClear" }, { "CollectShop", "CollectShop" },
         { "BuyNoAds", "BuyNoAds" }, { "QuestReward", "QuestReward" }, { "SignIn", "SignIn" },
-        { "ChangeMode", "ChangeMode" }, { "RankModeOpen", "RankModeOpen" }, { "ItemCancel", "ItemCancel" },
+        { "ChangeMode", "ChangeMode" }, { "RankModeOpen", "RankModeOpen" },
         { "Sound", "Option" }, { "Option", "Option" }, { "LanguageTitle", "Option" }, { "CurrentAges", "Option" },
         { "BuildAges", "Option" }, { "UnLock", "Develop" }, { "Unlock", "Develop" } };
 
@@ -158,10 +158,14 @@ public static class Scenes
             }
             return p;
         };
+        // 아이템 사용중 패널 : 화면 위, 팝업이 아님 (Hexa 터치가 대상 선택)
+        playManager.ItemCancelPanel = New("ItemCancelPanel", hud.transform);
+        playManager.ItemCancelPanel.SetActive(false);
         LanguageManager languageManager = New("LanguageManager", null, typeof(LanguageManager)).GetComponent<LanguageManager>();
         foreach (FieldInfo f in typeof(LanguageManager).GetFields())
         {
-            Transform parent = HudTexts.Contains(f.Name) ? hud.transform : popup(PopupOf(f.Name)).transform;
+            Transform parent = HudTexts.Contains(f.Name) ? hud.transform
+                : f.Name.StartsWith("ItemCancel") ? playManager.ItemCancelPanel.transform : popup(PopupOf(f.Name)).transform;
             if (f.FieldType == typeof(Text))
             {
                 f.SetValue(languageManager, New(f.Name, parent, typeof(Text)).GetComponent<Text>());

@@ -20,6 +20,9 @@ public class PlayManager : MonoBehaviour
     public GameObject BannerLogo;
     public GameObject NewAgeNotice;
 
+    // 아이템 사용중 패널 (ItemCancelName, ItemCancelContent, 닫기 ItemCancel)
+    public GameObject ItemCancelPanel;
+
     public LanguageManager languageManager;
     public PresentHexaManager presentHexaManager;
     public BuffManager buffManager;
@@ -39,6 +42,10 @@ public class PlayManager : MonoBehaviour
 
     // 선택된 Hexa
     private SimpleHexa selectHexa = null;
+
+    // 사용중인 아이템과 그 대상 Hexa들
+    private int useItemType = States.ITEM_TYPE_NONE;
+    private List<SimpleHexa> itemHexa = new List<SimpleHexa>();
 
     void Start()
     {
@@ -193,6 +200,10 @@ public class PlayManager : MonoBehaviour
                 SimpleHexa hexa = mapData.hexaMap[y, x];
                 Transform number = PlayView.transform.Find("Hexa" + y + x).Find("Number");
                 number.GetComponent<SpriteRenderer>().sprite = hexa.IsNotEmptyHexa() ? GetBuildingSprite(hexa.value) : null;
+                if (hexa.IsNotEmptyHexa())
+                {
+                    OpenBuild(hexa.value);
+                }
             }
         }
 
@@ -203,6 +214,24 @@ public class PlayManager : MonoBehaviour
         }
 
         languageManager.CurrentScore.text = GetCurrentScore().ToString();
+    }
+
+    // Board에 나온 건물은 열림 (성장 아이템은 열린 건물로만 : HexaMapData.IsUpdatableHexa)
+    private void OpenBuild(int value)
+    {
+        int index = Array.IndexOf(LanguageData.BUILDING_NUMBER, value);
+        if (index < 0)
+        {
+            return;
+        }
+        if (IsRankMode())
+        {
+            StatesAgesRankMode.IS_OPEN_BUILD[States._CURRENT_RANK_STAGE, index] = true;
+        }
+        else
+        {
+            StatesAges.IS_OPEN_BUILD[States._CURRENT_TOUR_STAGE, index] = true;
+        }
     }
 
     private Sprite GetBuildingSprite(int value)
@@ -228,6 +257,13 @@ public class PlayManager : MonoBehaviour
         int y = hexaName[4] - '0';
         int x = hexaName[5] - '0';
         SimpleHexa hexa = mapData.hexaMap[y, x];
+
+        //아이템 사용중이면 대상 Hexa 선택
+        if (useItemType != States.ITEM_TYPE_NONE)
+        {
+            SelectItemHexa(hexaName, hexa);
+            return;
+        }
 
         //Hexa 선택
         if (hexa.IsNotEmptyHexa())
@@ -288,7 +324,12 @@ public class PlayManager : MonoBehaviour
             ShowNotice(LanguageData.TUTORIALS_FINISH);
             States._IS_TUTORIAL = false;
         }
+        CheckBoard(isFinish);
+    }
 
+    // 이동, 아이템 사용 뒤 : 클리어, 게임 오버 확인 후 저장, 표시
+    private void CheckBoard(bool isFinish)
+    {
         if (mapData.IsClearStage())
         {
             ClearStage();
@@ -301,6 +342,134 @@ public class PlayManager : MonoBehaviour
         mapData.SaveData();
         StatesPrefs.SaveScore();
         UpdateBoard();
+    }
+
+    // 아이템 버튼 (0 폭탄, 1 위치 바꾸기, 2 성장) : 갯수가 있으면 사용 시작
+    public void ClickItem(int itemType)
+    {
+        if (GetItemCount(itemType) <= 0)
+        {
+            return;
+        }
+        useItemType = itemType;
+        itemHexa.Clear();
+        selectHexa = null;
+
+        switch (itemType)
+        {
+            case States.ITEM_TYPE_HEXA_UPGRADE:
+                languageManager.ItemCancelName.text = LanguageData.ITEM_UPGRADE;
+                languageManager.ItemCancelContent.text = LanguageData.ITEM_UPGRADE_EXPLAIN_FOR_USE;
+                break;
+            case States.ITEM_TYPE_HEXA_SWAP:
+                languageManager.ItemCancelName.text = LanguageData.ITEM_SWAP;
+                languageManager.ItemCancelContent.text = LanguageData.ITEM_SWAP_EXPLAIN_FOR_USE;
+                break;
+            default:
+                languageManager.ItemCancelName.text = LanguageData.ITEM_DELETE;
+                languageManager.ItemCancelContent.text = LanguageData.ITEM_DELETE_EXPLAIN_FOR_USE;
+                break;
+        }
+        ItemCancelPanel.SetActive(true);
+        audioManager.ButtonPlayOneShot();
+    }
+
+    // ItemCancel 닫기 : 아무것도 쓰지 않고 아이템 사용 끝
+    public void ClickItemCancel()
+    {
+        useItemType = States.ITEM_TYPE_NONE;
+        itemHexa.Clear();
+        ItemCancelPanel.SetActive(false);
+    }
+
+    private int GetItemCount(int itemType)
+    {
+        switch (itemType)
+        {
+            case States.ITEM_TYPE_SELECT_DELETE:
+                return StatesItems.SELECT_DELETE_COUNT;
+            case States.ITEM_TYPE_HEXA_SWAP:
+                return StatesItems.HEXA_SWAP_COUNT;
+            case States.ITEM_TYPE_HEXA_UPGRADE:
+                return StatesItems.UPGRADE_COUNT;
+        }
+        return 0;
+    }
+
+    // 아이템 대상 : 값이 있는 Hexa (성장은 GetUpdatableHexa의 Hexa), 성장 1개, 위치 바꾸기 2개, 폭탄 3개
+    private void SelectItemHexa(string hexaName, SimpleHexa hexa)
+    {
+        if (!hexa.IsNotEmptyHexa() || itemHexa.Exists(tmp => tmp.x == hexa.x && tmp.y == hexa.y))
+        {
+            return;
+        }
+        if (useItemType == States.ITEM_TYPE_HEXA_UPGRADE)
+        {
+            List<SimpleHexa> updatable = new List<SimpleHexa>();
+            mapData.GetUpdatableHexa(ref updatable);
+            if (!updatable.Exists(tmp => tmp.x == hexa.x && tmp.y == hexa.y))
+            {
+                ShowNotice(LanguageData.NO_UPGRADE);
+                return;
+            }
+        }
+
+        itemHexa.Add(hexa.Clone());
+        audioManager.SelectPlayOneShot();
+        PlayView.transform.Find(hexaName).GetComponent<HexaObject>().SelectHexaEffect();
+
+        int count = States.SELECT_DELETE_MAX_COUNT;
+        if (useItemType == States.ITEM_TYPE_HEXA_UPGRADE)
+        {
+            count = 1;
+        }
+        else if (useItemType == States.ITEM_TYPE_HEXA_SWAP)
+        {
+            count = 2;
+        }
+        if (itemHexa.Count == count)
+        {
+            UseItem();
+        }
+    }
+
+    // 아이템 사용 : 갯수 감소, 퀘스트, 업적, 기록, 효과음, 바뀐 Hexa들의 병합 후 이동처럼 Board 확인
+    private void UseItem()
+    {
+        int itemType = useItemType;
+        List<SimpleHexa> targets = new List<SimpleHexa>(itemHexa);
+        ClickItemCancel();
+
+        switch (itemType)
+        {
+            case States.ITEM_TYPE_HEXA_UPGRADE:
+                mapData.UpgradeHexa(targets[0]);
+                break;
+            case States.ITEM_TYPE_HEXA_SWAP:
+                mapData.SwapHexa(targets[0], targets[1]);
+                break;
+            default:
+                foreach (SimpleHexa tmp in targets)
+                {
+                    mapData.DeleteSelectHexs(tmp);
+                }
+                break;
+        }
+
+        AddItems(itemType, -1);
+        StatesPrefs.SaveItemsByCash();
+        StatesQuest.CURRENT_DAILY_ITEM_USE_COUNT++;
+        UpdateDailyQuest();
+        gpgsManager.AchieveItemUse(1);
+        FirebaseManager.UseItems(itemType);
+        audioManager.UseItemPlayOneShot();
+        UpdateAllItems();
+
+        foreach (SimpleHexa tmp in targets)
+        {
+            CombineHexa(mapData.hexaMap[tmp.y, tmp.x].Clone());
+        }
+        CheckBoard(false);
     }
 
     // 빈 Hexa들을 따라 start에서 desti까지 가는 길이 있는지

@@ -280,4 +280,52 @@ public class PlayTests
         Assert.True(TestGame.Popup("TreasureReward").activeSelf);
         Assert.Empty(Engine.Errors);
     }
+
+    // Job 23: items through the scene: an upgrade that combines, a swap, a bomb of three cells; a count of 0 starts nothing.
+    [Fact]
+    public void ItemsUpgradeSwapAndBombCells()
+    {
+        PlayManager play = LaunchAgain(Day(DateTime.Today));
+        StatesItems.UPGRADE_COUNT = StatesItems.HEXA_SWAP_COUNT = StatesItems.SELECT_DELETE_COUNT = 1;
+        TestGame.SetBoard(play.mapData, (5, 0, 4), (5, 1, 4), (5, 2, 4), (5, 3, 1), (3, 3, 8), (0, 0, 2), (0, 6, 1));
+        StatesAges.IS_OPEN_BUILD[0, 2] = true;   // a 4 has stood on this stage's board, a 32 not
+
+        play.ClickItem(States.ITEM_TYPE_HEXA_UPGRADE);
+        Assert.True(play.ItemCancelPanel.activeSelf);
+        Assert.Equal(LanguageData.ITEM_UPGRADE_EXPLAIN_FOR_USE, play.languageManager.ItemCancelContent.text);
+        Tap(3, 3);
+        Assert.Equal(LanguageData.NO_UPGRADE, play.languageManager.NoticeText.text);
+        Tap(5, 3);   // the 1 grows to a 4 and joins the three 4s
+        Assert.Equal(16, play.mapData.hexaMap[5, 3].value);
+        Assert.Equal("16", play.languageManager.CurrentScore.text);
+        Assert.True(StatesAges.IS_OPEN_BUILD[0, 4]);
+        Assert.False(play.ItemCancelPanel.activeSelf);
+
+        play.ClickItem(States.ITEM_TYPE_HEXA_SWAP);
+        Tap(0, 0);
+        Tap(0, 6);
+        Assert.Equal((1, 2), (play.mapData.hexaMap[0, 0].value, play.mapData.hexaMap[0, 6].value));
+
+        play.ClickItem(States.ITEM_TYPE_SELECT_DELETE);
+        Tap(0, 0);
+        Tap(0, 0);   // a cell counts once
+        Tap(0, 6);
+        Assert.Equal(4, play.mapData.GetExistHexaCount());
+        Tap(3, 3);
+        Assert.Equal(1, play.mapData.GetExistHexaCount());
+
+        Assert.Equal(new[] { 0, 0, 0 }, Items());
+        Assert.Equal(0, PlayerPrefs.GetInt(StatesPrefs.KEY_ITEM_SELECT_DELETE, -1));
+        Assert.Equal((3, 3), (StatesQuest.CURRENT_DAILY_ITEM_USE_COUNT, StatesAchieve.ITEM_USE_COUNT));
+        Assert.Equal(new object[] { "ITEM_UPGRADE", "ITEM_SWAP", "ITEM_BOMB" }, AnalyticsLog.Events.Where(e => e.name == "USE_ITEMS").Select(e => e.parameters["item_name"]));
+        Assert.Equal(3, GameObject.Find("AudioManager").GetComponent<AudioManager>().UseItemSound.oneShots.Count);
+
+        // none left: the button starts nothing, and taps move cells again
+        play.ClickItem(States.ITEM_TYPE_HEXA_UPGRADE);
+        Assert.False(play.ItemCancelPanel.activeSelf);
+        Tap(5, 3);
+        Tap(4, 3);
+        Assert.Equal(16, play.mapData.hexaMap[4, 3].value);
+        Assert.Empty(Engine.Errors);
+    }
 }
