@@ -182,6 +182,7 @@ public static class Scenes
         popupManager.SoundBg = languageManager.SoundBg;
         popupManager.SoundEffect = languageManager.SoundEffect;
         popupManager.OptionSignIn = languageManager.OptionSignIn;
+        popupManager.OptionLanguage = languageManager.OptionLanguage;
         popupManager.Rank = New("Rank", popup("Option").transform, typeof(Text)).GetComponent<Text>();
 
         // 보물

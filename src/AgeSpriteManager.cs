@@ -636,6 +636,60 @@ public class AgeSpriteManager : MonoBehaviour {
                 BuildingPosition.Add((int)Define.NationBaseHexaType.fahb, new Vector3(0.019f, -0.3f, 0.0f));
                 break;
 
+            case 11:
+                BuildingSprite.Add(0, null);
+                BuildingSprite.Add((int)Define.NationBaseHexaType.fece, Building_11[0]);
+                BuildingSprite.Add((int)Define.NationBaseHexaType.fecd, Building_11[7]);
+                BuildingSprite.Add((int)Define.NationBaseHexaType.fice, Building_11[1]);
+                BuildingSprite.Add((int)Define.NationBaseHexaType.ficd, Building_11[8]);
+                BuildingSprite.Add((int)Define.NationBaseHexaType.fpce, Building_11[2]);
+                BuildingSprite.Add((int)Define.NationBaseHexaType.fpcd, Building_11[9]);
+                BuildingSprite.Add((int)Define.NationBaseHexaType.fbce, Building_11[3]);
+                BuildingSprite.Add((int)Define.NationBaseHexaType.fbcd, Building_11[10]);
+                BuildingSprite.Add((int)Define.NationBaseHexaType.fclh, Building_11[4]);
+                BuildingSprite.Add((int)Define.NationBaseHexaType.fclb, Building_11[11]);
+                BuildingSprite.Add((int)Define.NationBaseHexaType.fcbh, Building_11[5]);
+                BuildingSprite.Add((int)Define.NationBaseHexaType.fcbb, Building_11[12]);
+                BuildingSprite.Add((int)Define.NationBaseHexaType.fhha, Building_11[6]);
+                BuildingSprite.Add((int)Define.NationBaseHexaType.fhhb, Building_11[13]);
+                BuildingSprite.Add((int)Define.NationBaseHexaType.fahh, Building_11[14]);
+                BuildingSprite.Add((int)Define.NationBaseHexaType.fahb, Building_11[15]);
+
+                BuildingSpriteCanvas.Add(0, null);
+                BuildingSpriteCanvas.Add((int)Define.NationBaseHexaType.fece, BuildingForUI_11[0]);
+                BuildingSpriteCanvas.Add((int)Define.NationBaseHexaType.fecd, BuildingForUI_11[7]);
+                BuildingSpriteCanvas.Add((int)Define.NationBaseHexaType.fice, BuildingForUI_11[1]);
+                BuildingSpriteCanvas.Add((int)Define.NationBaseHexaType.ficd, BuildingForUI_11[8]);
+                BuildingSpriteCanvas.Add((int)Define.NationBaseHexaType.fpce, BuildingForUI_11[2]);
+                BuildingSpriteCanvas.Add((int)Define.NationBaseHexaType.fpcd, BuildingForUI_11[9]);
+                BuildingSpriteCanvas.Add((int)Define.NationBaseHexaType.fbce, BuildingForUI_11[3]);
+                BuildingSpriteCanvas.Add((int)Define.NationBaseHexaType.fbcd, BuildingForUI_11[10]);
+                BuildingSpriteCanvas.Add((int)Define.NationBaseHexaType.fclh, BuildingForUI_11[4]);
+                BuildingSpriteCanvas.Add((int)Define.NationBaseHexaType.fclb, BuildingForUI_11[11]);
+                BuildingSpriteCanvas.Add((int)Define.NationBaseHexaType.fcbh, BuildingForUI_11[5]);
+                BuildingSpriteCanvas.Add((int)Define.NationBaseHexaType.fcbb, BuildingForUI_11[12]);
+                BuildingSpriteCanvas.Add((int)Define.NationBaseHexaType.fhha, BuildingForUI_11[6]);
+                BuildingSpriteCanvas.Add((int)Define.NationBaseHexaType.fhhb, BuildingForUI_11[13]);
+
+                BuildingPosition.Add(0, new Vector3(0.0f, 0.0f, 0.0f));
+                BuildingPosition.Add((int)Define.NationBaseHexaType.fece, new Vector3(0.082f, -0.109f, 0.0f));
+                BuildingPosition.Add((int)Define.NationBaseHexaType.fecd, new Vector3(0.065f, -0.116f, 0.0f));
+                BuildingPosition.Add((int)Define.NationBaseHexaType.fice, new Vector3(0.045f, -0.167f, 0.0f));
+                BuildingPosition.Add((int)Define.NationBaseHexaType.ficd, new Vector3(0.14f, -0.157f, 0.0f));
+                BuildingPosition.Add((int)Define.NationBaseHexaType.fpce, new Vector3(0.062f, -0.177f, 0.0f));
+                BuildingPosition.Add((int)Define.NationBaseHexaType.fpcd, new Vector3(0.147f, -0.109f, 0.0f));
+                BuildingPosition.Add((int)Define.NationBaseHexaType.fbce, new Vector3(0.099f, -0.229f, 0.0f));
+                BuildingPosition.Add((int)Define.NationBaseHexaType.fbcd, new Vector3(0.085f, -0.168f, 0.0f));
+                BuildingPosition.Add((int)Define.NationBaseHexaType.fclh, new Vector3(0.077f, -0.214f, 0.0f));
+                BuildingPosition.Add((int)Define.NationBaseHexaType.fclb, new Vector3(0.068f, -0.229f, 0.0f));
+                BuildingPosition.Add((int)Define.NationBaseHexaType.fcbh, new Vector3(0.061f, -0.265f, 0.0f));
+                BuildingPosition.Add((int)Define.NationBaseHexaType.fcbb, new Vector3(0.108f, -0.249f, 0.0f));
+                BuildingPosition.Add((int)Define.NationBaseHexaType.fhha, new Vector3(0.054f, -0.225f, 0.0f));
+                BuildingPosition.Add((int)Define.NationBaseHexaType.fhhb, new Vector3(0.101f, -0.272f, 0.0f));
+                BuildingPosition.Add((int)Define.NationBaseHexaType.fahh, new Vector3(0.033f, -0.3f, 0.0f));
+                BuildingPosition.Add((int)Define.NationBaseHexaType.fahb, new Vector3(0.019f, -0.3f, 0.0f));
+                break;
+
             default: break;
         }
     }

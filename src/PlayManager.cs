@@ -47,6 +47,9 @@ public class PlayManager : MonoBehaviour
     private int useItemType = States.ITEM_TYPE_NONE;
     private List<SimpleHexa> itemHexa = new List<SimpleHexa>();
 
+    // 세계지도에서 고른 스테이지
+    private int selectAge = 0;
+
     void Start()
     {
         audioManager = GameObject.Find("AudioManager").GetComponent<AudioManager>();
@@ -164,8 +167,8 @@ public class PlayManager : MonoBehaviour
         int isSaved = IsRankMode() ? States._IS_SAVED_RANK_MODE : States._IS_SAVED_TOUR_MODE;
         if (isSaved != States.VALUE_TRUE)
         {
-            //튜토리얼은 준비된 Board와 다음 Hexa
-            if (States._IS_TUTORIAL)
+            //튜토리얼은 준비된 Board와 다음 Hexa (투어 모드, HexaMapData.InitMapData)
+            if (States._IS_TUTORIAL && !IsRankMode())
             {
                 mapData.CreateTutorialNextHexa();
             }
@@ -894,6 +897,44 @@ public class PlayManager : MonoBehaviour
         StatesPrefs.SaveQuestStates();
     }
 
+    // 일일 퀘스트 보상 받기 (StatesQuest.DAILY_TYPE_…)
+    public void ClickQuestReceive(int questType)
+    {
+        switch (questType)
+        {
+            case StatesQuest.DAILY_TYPE_PLAY:
+                ReceiveQuest(ref StatesQuest.IS_DAILY_PLAY_REWARD, StatesQuest.CURRENT_DAILY_PLAY_COUNT, StatesQuest.DAILY_PLAY_COUNT, StatesQuest.DAILY_PLAY_REWARD);
+                break;
+            case StatesQuest.DAILY_TYPE_COMBINE:
+                ReceiveQuest(ref StatesQuest.IS_DAILY_COMBINE_REWARD, StatesQuest.CURRENT_DAILY_COMBINE_COUNT, StatesQuest.DAILY_COMBINE_COUNT, StatesQuest.DAILY_COMBINE_REWARD);
+                break;
+            case StatesQuest.DAILY_TYPE_ITEM_USE:
+                ReceiveQuest(ref StatesQuest.IS_DAILY_ITEM_USE_REWARD, StatesQuest.CURRENT_DAILY_ITEM_USE_COUNT, StatesQuest.DAILY_ITEM_USE_COUNT, StatesQuest.DAILY_ITEM_USE_REWARD);
+                break;
+            case StatesQuest.DAILY_TYPE_TREASURE:
+                ReceiveQuest(ref StatesQuest.IS_DAILY_TREASURE_REWARD, StatesQuest.CURRENT_DAILY_TREASURE_COUNT, StatesQuest.DAILY_TREASURE_COUNT, StatesQuest.DAILY_TREASURE_REWARD);
+                break;
+        }
+    }
+
+    // 목표에 다다랐고 아직 받지 않았으면 루비 지급
+    private void ReceiveQuest(ref bool isReward, int count, int goal, int rubies)
+    {
+        if (isReward || count < goal)
+        {
+            return;
+        }
+        isReward = true;
+        States._CURRENT_CASH += rubies;
+        StatesPrefs.SaveItemsByCash();
+        FirebaseManager.NewResourceEvent(false, "RUBY", rubies, "reward", "DAILY_QUEST");
+
+        languageManager.QuestRewardContent.text = "X " + rubies;
+        PopupOpen("QuestReward");
+        UpdateDailyQuest();
+        UpdateAllItems();
+    }
+
     private void SetQuestButton(Text button, int count, int goal, bool isReward)
     {
         if (isReward)
@@ -921,6 +962,78 @@ public class PlayManager : MonoBehaviour
             holdButtons[idx].text = States.COLLECT_TABLE[idx] == States.VALUE_TRUE ? LanguageData.COLLECT_SHOP_HOLDING : LanguageData.COLLECT_SHOP_BUY;
             selectButtons[idx].text = States._CURRENT_TABLE == idx ? LanguageData.COLLECT_SHOP_SELECTED : LanguageData.COLLECT_SHOP_SELECT;
         }
+    }
+
+    // 진열대 선택 : 보유한 진열대만
+    public void ClickCollectShopSelect(int table)
+    {
+        if (States.COLLECT_TABLE[table] != States.VALUE_TRUE)
+        {
+            return;
+        }
+        States._CURRENT_TABLE = table;
+        StatesPrefs.SaveAllStates();
+        UpdateCollectShop();
+    }
+
+    // 세계지도 : 열렸거나 클리어한 스테이지면 확인 팝업
+    public void ClickSelectAge(int stage)
+    {
+        int[] clearAges = IsRankMode() ? StatesAgesRankMode.IS_CLEAR_AGES : StatesAges.IS_CLEAR_AGES;
+        if (clearAges[stage] == 0)
+        {
+            return;
+        }
+        selectAge = stage;
+        PopupOpen("SelAgeWarning");
+    }
+
+    // 고른 스테이지에서 새 Board (지금 게임은 저장되지 않음)
+    public void ClickSelAgeWarningYes()
+    {
+        if (IsRankMode())
+        {
+            States._CURRENT_RANK_STAGE = selectAge;
+        }
+        else
+        {
+            States._CURRENT_TOUR_STAGE = selectAge;
+        }
+        NewBoard();
+        audioManager.SetSourceBGM();
+        PopupClose("SelAgeWarning");
+        PopupClose("SelectAge");
+        UpdateNewAgeNotice();
+        StatesPrefs.SaveAllStates();
+    }
+
+    // 모드 버튼 : 모드 변경 확인 팝업
+    public void ClickModeButton()
+    {
+        PopupOpen("ChangeMode");
+    }
+
+    // 투어 <-> 순위도전 : 그 모드의 저장된 Board, 없으면 현재 스테이지의 새 Board
+    public void ClickChangeModeYes()
+    {
+        States._GAME_MODE = IsRankMode() ? States.MODE_NORMAR : States.MODE_RANK;
+        StatesPrefs.SaveAllStates();
+        ageSpriteManager.SetAgeState();
+        StartStage();
+        StartLevel();
+        audioManager.SetSourceBGM();
+        PopupClose("ChangeMode");
+    }
+
+    // 언어 변경 뒤 : Update… 로 셋팅되는 글자들, 튜토리얼 안내
+    public void UpdateLanguage()
+    {
+        languageManager.MainStage.text = GetStageText(GetCurrentStage());
+        ShowNotice(!States._IS_TUTORIAL ? string.Empty : selectHexa == null ? LanguageData.TUTORIALS_1 : LanguageData.TUTORIALS_2);
+        UpdatePresentState();
+        UpdateDailyQuest();
+        UpdateCollectShop();
+        UpdateShopBuyButton();
     }
 
     public void UpdateShopBuyButton()

@@ -372,7 +372,7 @@ public static class StatesAges
     public const int MODE_TUTORIAL = 4;
 
     // 나라별 랜드마크 (건물 Sprite 갯수 = LANDMARK_INDEX + 3, UI용 = LANDMARK_INDEX + 1)
-    public static int[] LANDMARK_INDEX = new int[] { 7, 9, 11, 11, 11, 11, 11, 13, 13, 11, 13, 11, 11, 11, 11, 11, 11, 11, 11, 11 };
+    public static int[] LANDMARK_INDEX = new int[] { 7, 9, 11, 11, 11, 11, 11, 13, 13, 11, 13, 13, 11, 11, 11, 11, 11, 11, 11, 11 };
 
     // 나라별 일 수 (최대 7일)
     public static int[] COUNTRY_COUNT = new int[] { 3, 4, 4, 5, 5, 5, 5, 6, 6, 6, 7 };

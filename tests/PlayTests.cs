@@ -328,4 +328,156 @@ public class PlayTests
         Assert.Equal(16, play.mapData.hexaMap[4, 3].value);
         Assert.Empty(Engine.Errors);
     }
+
+    // Job 24: a quest at its goal gives its rubies once; one not reached gives nothing.
+    [Fact]
+    public void DailyQuestRewardOnceAtItsGoal()
+    {
+        PlayManager play = LaunchAgain(Day(DateTime.Today));
+        StatesQuest.CURRENT_DAILY_ITEM_USE_COUNT = StatesQuest.DAILY_ITEM_USE_COUNT;
+        play.ClickQuestReceive(StatesQuest.DAILY_TYPE_COMBINE);
+        Assert.False(TestGame.Popup("QuestReward").activeSelf);
+
+        play.ClickQuestReceive(StatesQuest.DAILY_TYPE_ITEM_USE);
+        Assert.True(TestGame.Popup("QuestReward").activeSelf);
+        Assert.Equal("X 80", play.languageManager.QuestRewardContent.text);
+        Assert.Equal("157", play.RubyText.text);
+        Assert.Equal(LanguageData.DAILY_QUEST_BUTTON_RECEIVED, play.languageManager.DailyQuestItemButton.text);
+        Assert.Contains(AnalyticsLog.Events, e => e.name == "resource" && e.parameters.ContainsValue("DAILY_QUEST"));
+        Assert.Equal((157, 0), (PlayerPrefs.GetInt(StatesPrefs.KEY_CURRENT_CASH), PlayerPrefs.GetInt(StatesPrefs.KEY_IS_DAILY_ITEM_USE_REWARD)));
+
+        play.PopupClose("QuestReward");
+        play.ClickQuestReceive(StatesQuest.DAILY_TYPE_ITEM_USE);
+        Assert.Equal(157, States._CURRENT_CASH);
+        Assert.False(TestGame.Popup("QuestReward").activeSelf);
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Job 25: music and effects switch off, saved, the labels follow and the music mutes at once; a second click turns them on.
+    [Fact]
+    public void OptionsSwitchMusicAndEffects()
+    {
+        PlayManager play = LaunchAgain(Day(DateTime.Today));
+        PopupManager options = GameObject.Find("PopupManager").GetComponent<PopupManager>();
+        AudioManager audio = GameObject.Find("AudioManager").GetComponent<AudioManager>();
+        options.ClickSoundBg();
+        options.ClickSoundEffect();
+        play.PopupOpen("Option");
+        Assert.True(audio.GetComponent<AudioSource>().mute);
+        Assert.Empty(audio.PopupSound.oneShots);
+        Assert.Equal((LanguageData.OPTION_SOUND_BG_TITLE_OFF, LanguageData.OPTION_SOUND_EFFECT_TITLE_OFF), (options.SoundBg.text, options.SoundEffect.text));
+        Assert.Equal((1, 1), (PlayerPrefs.GetInt(StatesPrefs.KEY_SOUND_BG), PlayerPrefs.GetInt(StatesPrefs.KEY_SOUND_EFFECT)));
+
+        options.ClickSoundBg();
+        options.ClickSoundEffect();
+        Assert.False(audio.GetComponent<AudioSource>().mute);
+        Assert.Equal(LanguageData.OPTION_SOUND_BG_TITLE_ON, options.SoundBg.text);
+        Assert.Equal(0, PlayerPrefs.GetInt(StatesPrefs.KEY_SOUND_EFFECT));
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Job 25: the language changes the texts on screen, is saved and its name shows; an index past the list changes nothing.
+    [Fact]
+    public void OptionsChangeTheLanguage()
+    {
+        PlayManager play = LaunchAgain(Day(DateTime.Today));
+        PopupManager options = GameObject.Find("PopupManager").GetComponent<PopupManager>();
+        LanguageManager texts = play.languageManager;
+        options.ClickLanguage(StatesLanguage.LANGUAGE.FR);
+        options.ClickLanguage(8);
+
+        Assert.Equal(StatesLanguage.LANGUAGE.FR, PlayerPrefs.GetInt(StatesPrefs.KEY_CURRENT_LANGUAGE));
+        Assert.Equal("Français", options.OptionLanguage.text);
+        Assert.Equal("Fermer", texts.ShopClose.text);
+        Assert.Equal("Font_French", texts.ShopClose.font.name);
+        Assert.Equal(LanguageData.STAGE.Replace("[stage_num]", "001"), texts.MainStage.text);
+        Assert.Equal(LanguageData.OPTION_SOUND_BG_TITLE_ON, options.SoundBg.text);
+        Assert.Equal((LanguageData.PRESENT_GET, LanguageData.COLLECT_SHOP_SELECTED, LanguageData.SHOP_GET),
+            (texts.PresentGet.text, texts.CollectShopTable1_Button2.text, texts.ShopNoAdsPackageBuy.text));
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Job 26: an owned stand becomes current, saved, and doubles combine scores; a stand not owned is not selected.
+    [Fact]
+    public void DisplayStandSelectsOnlyAnOwnedStand()
+    {
+        PlayManager play = LaunchAgain(Day(DateTime.Today));
+        play.ClickCollectShopSelect(1);
+        Assert.Equal(0, States._CURRENT_TABLE);
+
+        States._CURRENT_CASH = 1000;
+        play.GetComponent<ShopManager>().BuyItem(201);
+        play.PopupClose("ShopPurchaseComplete");
+        play.ClickCollectShopSelect(1);
+        Assert.Equal(1, PlayerPrefs.GetInt(StatesPrefs.KEY_CURRENT_TABLE));
+        Assert.Equal((LanguageData.COLLECT_SHOP_SELECT, LanguageData.COLLECT_SHOP_SELECTED),
+            (play.languageManager.CollectShopTable1_Button2.text, play.languageManager.CollectShopTable2_Button2.text));
+        TestGame.SetBoard(play.mapData, (5, 0, 2), (5, 1, 2), (5, 2, 2), (0, 6, 2));
+        Tap(0, 6);
+        Tap(5, 3);
+        Assert.Equal("16", play.languageManager.CurrentScore.text);
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Job 27: an opened stage on the world map asks, then starts a new board there; a locked stage opens nothing.
+    [Fact]
+    public void WorldMapStartsAnOpenedStage()
+    {
+        PlayManager play = LaunchAgain(Day(DateTime.Today));
+        StatesAges.IS_CLEAR_AGES[1] = 1;
+        play.UpdateNewAgeNotice();
+        play.PopupOpen("SelectAge");
+        play.ClickSelectAge(2);
+        Assert.False(TestGame.Popup("SelAgeWarning").activeSelf);
+        play.ClickSelectAge(1);
+        play.PopupClose("SelAgeWarning");
+        Assert.Equal(0, States._CURRENT_TOUR_STAGE);
+        Assert.True(play.NewAgeNotice.activeSelf);
+
+        States._CURRENT_TOUR_SCORE = 50;
+        play.ClickSelectAge(1);
+        Assert.True(TestGame.Popup("SelAgeWarning").activeSelf);
+        play.ClickSelAgeWarningYes();
+        Assert.False(TestGame.Popup("SelAgeWarning").activeSelf || TestGame.Popup("SelectAge").activeSelf);
+        Assert.Equal((1, 64, 0), (PlayerPrefs.GetInt(StatesPrefs.KEY_CURRENT_AGES), States._LIMIT_HEXA_VALUE_A, States._CURRENT_TOUR_SCORE));
+        Assert.Equal(LanguageData.STAGE.Replace("[stage_num]", "002"), play.languageManager.MainStage.text);
+        Assert.Contains(AnalyticsLog.Events, e => e.name == "level_start" && e.parameters.ContainsValue("TOUR1"));
+        AudioManager audio = GameObject.Find("AudioManager").GetComponent<AudioManager>();
+        Assert.Same(audio.BGM[StatesAges.BGM_BY_STAGE[1]], audio.GetComponent<AudioSource>().clip);
+        Assert.False(play.NewAgeNotice.activeSelf);
+        Assert.Empty(Engine.Errors);
+    }
+
+    // Job 28: the mode button asks; Yes switches tour and ranking, each with its own board and stage, saved; No keeps the mode.
+    [Fact]
+    public void ModeSwitchesBetweenTourAndRanking()
+    {
+        PlayManager play = LaunchAgain(Day(DateTime.Today));
+        string tour = Seen(play);
+        play.ClickModeButton();
+        Assert.True(TestGame.Popup("ChangeMode").activeSelf);
+        play.PopupClose("ChangeMode");
+        Assert.Equal(States.MODE_NORMAR, States._GAME_MODE);
+
+        play.ClickModeButton();
+        play.ClickChangeModeYes();
+        Assert.False(TestGame.Popup("ChangeMode").activeSelf);
+        Assert.Equal(States.MODE_RANK, PlayerPrefs.GetInt(StatesPrefs.KEY_GAME_MODE));
+        Assert.Equal(StatesAgesRankMode.LIMIT_HEXA_VALUE_A[0], States._LIMIT_HEXA_VALUE_A);
+        Assert.Contains(AnalyticsLog.Events, e => e.name == "level_start" && e.parameters.ContainsValue("RANK0"));
+        string rank = Seen(play);
+        play.ClickChangeModeYes();
+        Assert.Equal(tour, Seen(play));
+        play.ClickChangeModeYes();
+        Assert.Equal(rank, Seen(play));
+
+        // every rank stage draws its buildings up to its second limit value
+        AgeSpriteManager ages = GameObject.Find("AgeSpriteManager").GetComponent<AgeSpriteManager>();
+        for (States._CURRENT_RANK_STAGE = 0; States._CURRENT_RANK_STAGE < 12; States._CURRENT_RANK_STAGE++)
+        {
+            ages.SetAgeState();
+            Assert.NotNull(ages.BuildingSprite[States._LIMIT_HEXA_VALUE_B]);
+        }
+        Assert.Empty(Engine.Errors);
+    }
 }
