@@ -5,7 +5,7 @@
  *   tap NAME                     OnMouseDown of the named object (a cell "Hexa23", the treasure "PresentHexa")
  *   click OBJECT METHOD [ARG]    a button: the public method of a component on the named object
  *   wait SECONDS                 let the game run
- *   quit
+ *   quit                         OnApplicationQuit (the game saves), then the end
  * PlayerPrefs live in PlayerPrefs.txt in the working directory, so a second start resumes the first.
  */
 using System;

@@ -554,7 +554,7 @@ public class PlayManager : MonoBehaviour
         PopupOpenNoSound("StageClear");
         audioManager.BridgeClearPlayOneShot();
         gpgsManager.AchieveAgeClear(stage);
-        FirebaseManager.NewProgressionEvent((IsRankMode() ? "RANK" : "TOUR") + stage, GetCurrentScore());
+        FirebaseManager.NewProgressionEvent((IsRankMode() ? "RANK" : "TOUR") + stage, score);
         StatesPrefs.SaveItemsByCash();
 
         //다음 스테이지
