@@ -1298,6 +1298,12 @@ public class HexaMapData
             index++;
         }
 
+        //갱신된 값의 건물이 없으면 (BUILDING_NUMBER 밖) 갱신 불가
+        if (index >= LanguageData.BUILDING_NUMBER.Length)
+        {
+            return false;
+        }
+
         //RankMode
         if (States._GAME_MODE == StatesAges.MODE_RANK)
         {

@@ -287,13 +287,15 @@ public class PlayTests
     {
         PlayManager play = LaunchAgain(Day(DateTime.Today));
         StatesItems.UPGRADE_COUNT = StatesItems.HEXA_SWAP_COUNT = StatesItems.SELECT_DELETE_COUNT = 1;
-        TestGame.SetBoard(play.mapData, (5, 0, 4), (5, 1, 4), (5, 2, 4), (5, 3, 1), (3, 3, 8), (0, 0, 2), (0, 6, 1));
+        TestGame.SetBoard(play.mapData, (5, 0, 4), (5, 1, 4), (5, 2, 4), (5, 3, 1), (3, 3, 8), (0, 0, 2), (0, 6, 1), (1, 0, 16384));
         StatesAges.IS_OPEN_BUILD[0, 2] = true;   // a 4 has stood on this stage's board, a 32 not
 
         play.ClickItem(States.ITEM_TYPE_HEXA_UPGRADE);
         Assert.True(play.ItemCancelPanel.activeSelf);
         Assert.Equal(LanguageData.ITEM_UPGRADE_EXPLAIN_FOR_USE, play.languageManager.ItemCancelContent.text);
         Tap(3, 3);
+        Assert.Equal(LanguageData.NO_UPGRADE, play.languageManager.NoticeText.text);
+        Tap(1, 0);   // 16384 × 4 has no building
         Assert.Equal(LanguageData.NO_UPGRADE, play.languageManager.NoticeText.text);
         Tap(5, 3);   // the 1 grows to a 4 and joins the three 4s
         Assert.Equal(16, play.mapData.hexaMap[5, 3].value);
@@ -310,9 +312,9 @@ public class PlayTests
         Tap(0, 0);
         Tap(0, 0);   // a cell counts once
         Tap(0, 6);
-        Assert.Equal(4, play.mapData.GetExistHexaCount());
+        Assert.Equal(5, play.mapData.GetExistHexaCount());
         Tap(3, 3);
-        Assert.Equal(1, play.mapData.GetExistHexaCount());
+        Assert.Equal(2, play.mapData.GetExistHexaCount());
 
         Assert.Equal(new[] { 0, 0, 0 }, Items());
         Assert.Equal(0, PlayerPrefs.GetInt(StatesPrefs.KEY_ITEM_SELECT_DELETE, -1));
