@@ -486,7 +486,8 @@ public static class StatesPrefs
         if (States._IS_PRESENT_READY) PlayerPrefs.SetInt(KEY_IS_PRESENT_READY, 0);
         else PlayerPrefs.SetInt(KEY_IS_PRESENT_READY, 1);
         PlayerPrefs.SetFloat(KEY_PRESENT_REMAIN_TIME, States.PRESENT_REMAIN_TIME);
-        PlayerPrefs.SetString(KEY_SAVE_TIME, DateTime.Now.ToString());
+        // 지역 설정과 무관한 형식(ISO 8601)으로 저장: 언어나 지역이 바뀌어도 읽힘
+        PlayerPrefs.SetString(KEY_SAVE_TIME, DateTime.Now.ToString("o"));
 
         PlayerPrefs.SetInt(KEY_CURRENT_DAILY_PLAY_COUNT, StatesQuest.CURRENT_DAILY_PLAY_COUNT);
         PlayerPrefs.SetInt(KEY_CURRENT_DAILY_COMBINE_COUNT, StatesQuest.CURRENT_DAILY_COMBINE_COUNT);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -234,7 +235,7 @@ public class BoardTests
         }
     }
 
-    // Job 21: SaveAllStates comes back on LoadAllStates, which opens the stage after a cleared one (not past the last).
+    // Job 21: SaveAllStates comes back on LoadAllStates, in another region too, which opens the stage after a cleared one (not past the last).
     [Fact]
     public void SavedStatesComeBackOnLoad()
     {
@@ -250,10 +251,20 @@ public class BoardTests
         StatesAges.IS_CLEAR_AGES[54] = 2;
         StatesAges.IS_CLEAR_AGES[55] = 2;
         StatesAgesRankMode.IS_CLEAR_AGES[10] = 2;
-        StatesPrefs.SaveAllStates();
-
-        TestGame.Fresh(keepPrefs: true);
-        StatesPrefs.LoadAllStates();
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        try
+        {
+            // saved under one region, loaded under another
+            CultureInfo.CurrentCulture = new CultureInfo("ko-KR");
+            StatesPrefs.SaveAllStates();
+            CultureInfo.CurrentCulture = new CultureInfo("en-US");
+            TestGame.Fresh(keepPrefs: true);
+            StatesPrefs.LoadAllStates();
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
         Assert.False(States._IS_TUTORIAL);
         Assert.Equal(77, States._CURRENT_CASH);
         Assert.Equal(9, States._CURRENT_TOUR_STAGE);
