@@ -319,8 +319,10 @@ public class AdsMananger : MonoBehaviour
         Screen.orientation = ScreenOrientation.Portrait;
         Screen.fullScreen = false;
 
-        AdRequest request = new AdRequest.Builder().Build();
-        AdmobInterstitialAd.LoadAd(request);
+        // 한 번 보여준 전면 광고는 다시 로드할 수 없으므로 새로 만들어 로드
+        AdmobInterstitialAd.Destroy();
+        AdmobInterstitialAd = null;
+        InitAdmobInterstitialAd();
     }
 
     private void AdmobInterstitialAdHandleOnAdLoaded(object sender, EventArgs args) {

@@ -2,7 +2,7 @@
  * Stand-in for the Google Mobile Ads SDK (GoogleMobileAds.Api): no ad network. A request loads at
  * once while the machine counts as online (Application.internetReachability), a loaded ad shows by
  * printing what it would show, a rewarded video grants its reward and closes, a banner shows and
- * hides.
+ * hides. An interstitial is used once: after it is shown it loads nothing more.
  */
 using System;
 using UnityEngine;
@@ -56,15 +56,17 @@ namespace GoogleMobileAds.Api
     {
         private string adUnitId;
         private bool loaded;
+        private bool used;
         public event EventHandler<EventArgs> OnAdLoaded;
         public event EventHandler<EventArgs> OnAdClosed;
 
         public InterstitialAd(string adUnitId) { this.adUnitId = adUnitId; }
         public bool IsLoaded() { return loaded; }
+        public void Destroy() { loaded = false; used = true; }
 
         public void LoadAd(AdRequest request)
         {
-            loaded = AdRequest.CanLoad();
+            loaded = !used && AdRequest.CanLoad();
             if (loaded) OnAdLoaded?.Invoke(this, EventArgs.Empty);
         }
 
@@ -72,6 +74,7 @@ namespace GoogleMobileAds.Api
         {
             if (!loaded) return;
             loaded = false;
+            used = true;
             Console.WriteLine("[ads] interstitial shown (" + adUnitId + ")");
             OnAdClosed?.Invoke(this, EventArgs.Empty);
         }

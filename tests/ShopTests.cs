@@ -224,7 +224,8 @@ public class ShopTests
         Engine.Run(1f);
         Assert.True(StatesAds.ENABLE_INTERSTITIALAD_BY_TIME);
 
-        // a click on a method with an optional parameter leaves it at its default
+        // a second interstitial (a new ad: a shown one loads no more); a click on a method with an
+        // optional parameter leaves it at its default
         Assert.Contains("interstitial shown", Printed(() => Assert.Null(Program.Execute("click AdvertisementManager ShowInterstitialAd"))));
 
         States._IS_NO_ADS = States.VALUE_TRUE;
