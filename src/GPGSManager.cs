@@ -263,8 +263,8 @@ private Text rankText;
     }
 	
     /// <summary>
-    /// Reports 100% progress. Once the callback runs, a PlayerPrefs key named after the id is saved
-    /// whatever success reports, so later calls for that id return early.
+    /// Reports 100% progress. Once the report succeeds, a PlayerPrefs key named after the id is
+    /// saved, so later calls for that id return early; a failed report is asked again later.
     /// </summary>
     private void UpdateAchievement(string achID)
 	{
@@ -280,8 +280,11 @@ private Text rankText;
             }
 
 			Social.ReportProgress(achID, 100.0, (bool success) => {
-                PlayerPrefs.SetInt(achID, 0);
-                PlayerPrefs.Save();
+                if (success)
+                {
+                    PlayerPrefs.SetInt(achID, 0);
+                    PlayerPrefs.Save();
+                }
             });
 		}
 	}

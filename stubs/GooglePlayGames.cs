@@ -2,7 +2,8 @@
  * Stand-in for Google Play Games (GooglePlayGames, GooglePlayGames.BasicApi) and the engine's
  * Social API (UnityEngine.SocialPlatforms): no game service. A local player signs in a second
  * after asking; reported scores and achievement progress are kept in memory and answered by the
- * score queries; the UI calls print what they would show.
+ * score queries (a progress report fails while the machine counts as offline); the UI calls print
+ * what they would show.
  */
 using System;
 using System.Collections.Generic;
@@ -108,7 +109,7 @@ namespace GooglePlayGames
 
         public void ReportProgress(string achievementID, double progress, Action<bool> callback)
         {
-            bool ok = user.authenticated;
+            bool ok = user.authenticated && UnityEngine.Application.internetReachability != UnityEngine.NetworkReachability.NotReachable;
             if (ok) achievements[achievementID] = Math.Max(progress, achievements.TryGetValue(achievementID, out double old) ? old : 0);
             callback?.Invoke(ok);
         }

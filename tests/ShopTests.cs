@@ -256,6 +256,17 @@ public class ShopTests
         Assert.Equal(350, games.GetScore("YOUR_LEADERBOARD_ID_TOTAL_SCORE"));
         Assert.Equal(50, games.GetScore("YOUR_LEADERBOARD_ID_RANK_01"));
 
+        // a report that fails (offline) is not kept as done, and goes again on the next call
+        Environment.SetEnvironmentVariable("GAME_OFFLINE", "1");
+        try
+        {
+            gpgs.AchieveCombine(1);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("GAME_OFFLINE", null);
+        }
+        Assert.False(PlayerPrefs.HasKey("YOUR_ACHIEVEMENT_ID_COMBINE"));
         gpgs.AchieveCombine(1);
         gpgs.AchieveItemUse(30);
         gpgs.AchieveTreasure(10);
