@@ -26,6 +26,10 @@ public class GoalSlider : MonoBehaviour
     public void UpdateProgress(Boolean isAni, float value)
     {
         mValue = value;
+        if (Progress == null)   // called before Start
+        {
+            Progress = this.gameObject.GetComponent<Slider>();
+        }
         if (Progress != null && (!isAni || !this.gameObject.activeInHierarchy))
         {
             Progress.value = value;

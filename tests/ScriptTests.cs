@@ -267,13 +267,17 @@ public class ScriptTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 20: the goal slider fills step by step when animated.
+    // Job 20: the goal slider fills step by step when animated; a value set before its Start shows and stays.
     [Fact]
     public void GoalSliderFillsGradually()
     {
         TestGame.Fresh();
         GoalSlider goal = Make<GoalSlider>(typeof(Slider));
+        GoalSlider early = Make<GoalSlider>(typeof(Slider));
+        early.UpdateProgress(false, 0.5f);
+        Assert.Equal(0.5f, early.GetComponent<Slider>().value);
         Engine.Step();
+        Assert.Equal(0.5f, early.GetComponent<Slider>().value);
         goal.UpdateProgress(true, 0.8f);
         Engine.Step();
         Assert.InRange(goal.GetComponent<Slider>().value, 0.001f, 0.1f);
