@@ -75,7 +75,7 @@ public class ScriptTests
         }
     }
 
-    // Job 16: the Korean file holds LanguageData's own Korean texts, line for line in SetLnaguage's order.
+    // Job 16: the Korean file holds LanguageData's own Korean texts, line for line in SetLnaguage's order; building names by country.
     [Fact]
     public void KoreanFileMatchesLanguageDataKorean()
     {
@@ -86,6 +86,11 @@ public class ScriptTests
         LanguageManager.SetLnaguage(0);
         LanguageManager.SetLnaguage(1);
         Assert.Equal(korean, fields.Select(f => f.GetValue(null)).ToArray());
+        // each country's buildings in its own row: "그리스 건물1" in Greece's row
+        for (int i = 0; i <= 10; i++)
+        {
+            Assert.StartsWith(LanguageData.AGE_TITLE[i] + " ", LanguageData.BUILDING_NAME[i, 0]);
+        }
     }
 
     // Job 16: on a first run the language comes from the system language (German has no file: English).
