@@ -543,6 +543,10 @@ public class AdsMananger : MonoBehaviour
                         detailType = "CLEAR_UNDO";
                         break;
 
+                    case 2:
+                        detailType = "CLEAR_UPGRADE";
+                        break;
+
                     case 1:
                         detailType = "CLEAR_SWAP";
                         break;
@@ -563,6 +567,10 @@ public class AdsMananger : MonoBehaviour
                 switch (itemType) {
                     case 3:
                         detailType = "DAILY_UNDO";
+                        break;
+
+                    case 2:
+                        detailType = "DAILY_UPGRADE";
                         break;
 
                     case 1:

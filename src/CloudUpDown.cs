@@ -65,7 +65,7 @@ public class CloudUpDown : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (IsMoveUp)
+        if (!IsMoveUp)
         {
             if (transform.position.y < TargetMinPosY)
             {

@@ -362,7 +362,7 @@ private Text rankText;
     {
         PlayGamesPlatform.Instance.LoadMoreScores(data.NextPageToken, count, (LeaderboardScoreData results) =>
         {
-            _remain_index_for_ranking = _max_index_for_ranking - Convert.ToUInt64(results.Scores.Length);
+            _remain_index_for_ranking = _remain_index_for_ranking - Convert.ToUInt64(results.Scores.Length);
             bool isFindUser = false;
 
             // An empty page ends the search without setting a rank.

@@ -585,6 +585,7 @@ public class HexaMapData
 
                             next.Add(hexaMap[colum, row].Clone());
 
+                            add = true;
                             placed = true;
                             break;
                         }

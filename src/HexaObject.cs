@@ -77,8 +77,8 @@ public class HexaObject : MonoBehaviour {
                     yield return new WaitForSeconds(0.03f);
                 }
             }
+            Can_Click = true;
         }
-        Can_Click = true;
     }
 
     void OnMouseDown() {

@@ -37,7 +37,7 @@ public class PresentBaseEffect : MonoBehaviour {
         if( this.count == this.speed * 2)
         {
             this.count = 0;
-            this.transform.GetComponent<RectTransform>().transform.Rotate(0, 0, 0);
+            this.transform.GetComponent<RectTransform>().transform.rotation = Quaternion.identity;
             this.transform.GetComponent<Image>().color = this.oriColor;
         }
 	}

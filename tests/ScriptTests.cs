@@ -193,7 +193,7 @@ public class ScriptTests
         cloud.Cloud_Name = "top_04";
         cloud.transform.position = new Vector3(-8.4f, 1f, 0);
         CloudUpDown upDown = Make<CloudUpDown>();
-        upDown.MoveType = "down";
+        upDown.MoveType = "up";
         upDown.Speed_X = 0.2f;
         upDown.End_PosX = -8f;
         SunLight sun = Make<SunLight>(typeof(LensFlare));
