@@ -319,7 +319,7 @@ public class AdsMananger : MonoBehaviour
         Screen.orientation = ScreenOrientation.Portrait;
         Screen.fullScreen = false;
 
-        // 한 번 보여준 전면 광고는 다시 로드할 수 없으므로 새로 만들어 로드
+        // A shown interstitial cannot load again: make a new one and load it.
         AdmobInterstitialAd.Destroy();
         AdmobInterstitialAd = null;
         InitAdmobInterstitialAd();
