@@ -99,7 +99,7 @@ public class AgeSpriteManager : MonoBehaviour {
         BuildingPosition.Clear();
         BuildingSpriteCanvas.Clear();
         int nation = 0;
-        if (States._GAME_MODE == 3)
+        if (States._GAME_MODE == States.MODE_RANK)
         {
             States._NEXT_HEXA_COUNT = StatesAgesRankMode.NEXT_HEXA_COUNT_MIN[States._CURRENT_RANK_STAGE];
             States._LIMIT_HEXA_VALUE_A = StatesAgesRankMode.LIMIT_HEXA_VALUE_A[States._CURRENT_RANK_STAGE];

@@ -47,10 +47,10 @@ public class AudioManager : MonoBehaviour
 
     public void SetSourceBGM()
     {
-        // Mode 3 reads the rank-mode table with _CURRENT_RANK_STAGE; every other mode reads the
+        // Rank mode reads the rank-mode table with _CURRENT_RANK_STAGE; every other mode reads the
         // tour table with _CURRENT_TOUR_STAGE. The stage index gives a track index, and that index
         // picks the clip from BGM.
-        if (States._GAME_MODE == 3)
+        if (States._GAME_MODE == States.MODE_RANK)
         {
             GetComponent<AudioSource>().clip = BGM[StatesAgesRankMode.BGM_BY_STAGE[States._CURRENT_RANK_STAGE]];
             BackgroundPlay();

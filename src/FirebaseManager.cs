@@ -137,7 +137,7 @@ public class FirebaseManager : MonoBehaviour
     /// </summary>
     public static void PlayStage()
     {
-        if (States._GAME_MODE == 3)
+        if (States._GAME_MODE == States.MODE_RANK)
         {
             FirebaseAnalytics.LogEvent(FirebaseAnalytics.EventLevelStart, "STAGE_MODE", "RANK");
             FirebaseAnalytics.LogEvent(FirebaseAnalytics.EventLevelStart, "STAGE_NUM", "RANK" + States._CURRENT_RANK_STAGE);

@@ -192,13 +192,13 @@ private Text rankText;
     }
 
 	/// <summary>
-	/// Reported only in mode 0 when the stage's day equals the last day of its country. For
+	/// Reported only in tour mode (MODE_NORMAR) when the stage's day equals the last day of its country. For
 	/// example, a country with 5 days unlocks at day index 4, and the achievement is picked by that
 	/// country's index.
 	/// </summary>
 	public void AchieveAgeClear(int age)
 	{       
-        if (States._GAME_MODE == 0 && StatesAges.DAY_BY_STAGE[States._CURRENT_TOUR_STAGE] == StatesAges.COUNTRY_COUNT[StatesAges.COUNTRY_BY_STAGE[States._CURRENT_TOUR_STAGE]] - 1)
+        if (States._GAME_MODE == States.MODE_NORMAR && StatesAges.DAY_BY_STAGE[States._CURRENT_TOUR_STAGE] == StatesAges.COUNTRY_COUNT[StatesAges.COUNTRY_BY_STAGE[States._CURRENT_TOUR_STAGE]] - 1)
         {
             UpdateAchievement(GPGSAgeClear[StatesAges.COUNTRY_BY_STAGE[States._CURRENT_TOUR_STAGE]]);
         }

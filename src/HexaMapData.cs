@@ -43,7 +43,7 @@ public class HexaMapData
         }
 
         //모드가 Rank일 경우 
-        if (States._GAME_MODE == 3)
+        if (States._GAME_MODE == StatesAges.MODE_RANK)
         {
             //저장했던 데이터가 존재할 경우
             if (States._IS_SAVED_RANK_MODE == 0)
@@ -89,7 +89,7 @@ public class HexaMapData
         string nextSaveData = string.Empty;
 
         //RankMode 일 경우
-        if (States._GAME_MODE == 3)
+        if (States._GAME_MODE == StatesAges.MODE_RANK)
         {
             States._IS_SAVED_RANK_MODE = 0;
         } //TourMode 일 경우
@@ -125,7 +125,7 @@ public class HexaMapData
         }
 
         //RankMode인 경우 저장
-        if (States._GAME_MODE == 3)
+        if (States._GAME_MODE == StatesAges.MODE_RANK)
         {
             PlayerPrefs.SetString("SaveDataBaseRank", hexSaveData);
             PlayerPrefs.SetString("SaveDataNextRank", nextSaveData);
@@ -155,7 +155,7 @@ public class HexaMapData
         int limitHexaValue = 0;
 
         //RankMode 일 경우
-        if (States._GAME_MODE == 3)
+        if (States._GAME_MODE == StatesAges.MODE_RANK)
         {
             hexDataKey = "SaveDataBaseRank";
             hexDataStackKey = "SaveDataBaseStackRank";
@@ -188,7 +188,7 @@ public class HexaMapData
             //해당 Data가 없을 경우 
             if (tmp.Equals(string.Empty) || splitHex.Length != 4)
             {
-                if (States._GAME_MODE == 3)
+                if (States._GAME_MODE == StatesAges.MODE_RANK)
                 {
                     States._IS_SAVED_RANK_MODE = 1;
                 }
