@@ -46,7 +46,7 @@ public class HexaMapData
         if (States._GAME_MODE == StatesAges.MODE_RANK)
         {
             //저장했던 데이터가 존재할 경우
-            if (States._IS_SAVED_RANK_MODE == 0)
+            if (States._IS_SAVED_RANK_MODE == States.VALUE_TRUE)
             {
                 LoadHexaMapData();
             }
@@ -54,7 +54,7 @@ public class HexaMapData
         else
         {
             //저장했던 데이터가 존재할 경우
-            if (States._IS_SAVED_TOUR_MODE == 0)
+            if (States._IS_SAVED_TOUR_MODE == States.VALUE_TRUE)
             {
                 LoadHexaMapData();
             } //튜토리얼인 경우 
@@ -91,11 +91,11 @@ public class HexaMapData
         //RankMode 일 경우
         if (States._GAME_MODE == StatesAges.MODE_RANK)
         {
-            States._IS_SAVED_RANK_MODE = 0;
+            States._IS_SAVED_RANK_MODE = States.VALUE_TRUE;
         } //TourMode 일 경우
         else
         {
-            States._IS_SAVED_TOUR_MODE = 0;
+            States._IS_SAVED_TOUR_MODE = States.VALUE_TRUE;
         }
 
         //HexaMap을 1차원 Text로 변경
@@ -190,11 +190,11 @@ public class HexaMapData
             {
                 if (States._GAME_MODE == StatesAges.MODE_RANK)
                 {
-                    States._IS_SAVED_RANK_MODE = 1;
+                    States._IS_SAVED_RANK_MODE = States.VALUE_FALSE;
                 }
                 else
                 {
-                    States._IS_SAVED_TOUR_MODE = 1;
+                    States._IS_SAVED_TOUR_MODE = States.VALUE_FALSE;
                 }
                 break;
             }

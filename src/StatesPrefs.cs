@@ -535,7 +535,7 @@ public static class StatesPrefs
             States._IS_TUTORIAL = false;
 
             // 처음 실행 여부 체크
-            States._IS_FIRST = 1;
+            States._IS_FIRST = States.VALUE_FALSE;
 
             // 광고 제거 여부 체크
             if (PlayerPrefs.HasKey(KEY_GAME_MODE)) States._GAME_MODE = PlayerPrefs.GetInt(KEY_GAME_MODE);
@@ -1056,10 +1056,10 @@ public static class StatesPrefs
             }
 
             // 처음 실행 여부 체크
-            States._IS_FIRST = 0;
+            States._IS_FIRST = States.VALUE_TRUE;
 
             // 티어 모드로 자동 시작
-            States._IS_SAVED_TOUR_MODE = 1;
+            States._IS_SAVED_TOUR_MODE = States.VALUE_FALSE;
 
             // 어제 날짜
             DateTime yesterday = DateTime.Today.AddDays(-1);
