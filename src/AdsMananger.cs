@@ -370,7 +370,7 @@ public class AdsMananger : MonoBehaviour
             case 6 :
                 rewScore = UnityEngine.Random.Range(40, 61);
                 States._CURRENT_CASH += rewScore;
-                States.PRESENT_REMAIN_TIME = 300.0f;
+                States.PRESENT_REMAIN_TIME = States.PRESENT_TIME;
                 States._IS_PRESENT_READY = false;
                 playManager.UpdatePurchaseComplete(1000, string.Empty, rewScore);
                 playManager.PopupOpenNoSound("ShopPurchaseComplete");
@@ -379,27 +379,27 @@ public class AdsMananger : MonoBehaviour
                 break;
             case 1 :
                 States._CURRENT_ITEM_DOUBLE_SCORE_TIME = 180;
-                FirebaseManager.UseItems(3);
+                FirebaseManager.UseItems(States.ITEM_TYPE_DOUBLE_SCORE);
                 playManager.UpdatePresentState();
                 break;
             case 7 :
-                int itemType = 0;
+                int itemType = States.ITEM_TYPE_SELECT_DELETE;
                 rewType = UnityEngine.Random.Range(0, 100);
 
                 if (rewType < 50) {
                     rewScore = UnityEngine.Random.Range(1, 4);
                     StatesItems.SELECT_DELETE_COUNT += rewScore;
-                    itemType = 0;
+                    itemType = States.ITEM_TYPE_SELECT_DELETE;
                 }
                 else if (50 <= rewType && rewType < 80) {
                     rewScore = UnityEngine.Random.Range(1, 3);
                     StatesItems.HEXA_SWAP_COUNT += rewScore;
-                    itemType = 1;
+                    itemType = States.ITEM_TYPE_HEXA_SWAP;
                 }
                 else {
                     rewScore = 1;
                     StatesItems.UPGRADE_COUNT += rewScore;
-                    itemType = 2;
+                    itemType = States.ITEM_TYPE_HEXA_UPGRADE;
                 }
 
                 playManager.FinishSpecialAds(itemType, rewScore);
@@ -422,16 +422,16 @@ public class AdsMananger : MonoBehaviour
                 UpdateUnityAnalytics(4, StatesItems.CLEAR_ITEM_TYPE[StatesAds.CURRENT_AGE]);
 
                 switch (StatesItems.CLEAR_ITEM_TYPE[StatesAds.CURRENT_AGE]) {
-                case 2 :
+                case States.ITEM_TYPE_HEXA_UPGRADE:
                     StatesItems.UPGRADE_COUNT += StatesItems.CLEAR_ITEM_COUNT[StatesAds.CURRENT_AGE];
                     break;
-                case 1:
+                case States.ITEM_TYPE_HEXA_SWAP:
                     StatesItems.HEXA_SWAP_COUNT += StatesItems.CLEAR_ITEM_COUNT[StatesAds.CURRENT_AGE];
                     break;
-                case 0:
+                case States.ITEM_TYPE_SELECT_DELETE:
                     StatesItems.SELECT_DELETE_COUNT += StatesItems.CLEAR_ITEM_COUNT[StatesAds.CURRENT_AGE];
                     break;
-                case 10:
+                case States.ITEM_TYPE_ALL:
                     StatesItems.UPGRADE_COUNT += StatesItems.CLEAR_ITEM_COUNT[StatesAds.CURRENT_AGE];
                     StatesItems.HEXA_SWAP_COUNT += StatesItems.CLEAR_ITEM_COUNT[StatesAds.CURRENT_AGE];
                     StatesItems.SELECT_DELETE_COUNT += StatesItems.CLEAR_ITEM_COUNT[StatesAds.CURRENT_AGE];
@@ -450,16 +450,16 @@ public class AdsMananger : MonoBehaviour
                 UpdateUnityAnalytics(5, StatesItems.DAILY_ITEM_TYPE[itemDailyCount]);
 
                 switch (StatesItems.DAILY_ITEM_TYPE[itemDailyCount]) {
-                    case 2 :
+                    case States.ITEM_TYPE_HEXA_UPGRADE:
                         StatesItems.UPGRADE_COUNT += StatesItems.DAILY_ITEM_COUNT[itemDailyCount];
                         break;  
-                    case 1:
+                    case States.ITEM_TYPE_HEXA_SWAP:
                         StatesItems.HEXA_SWAP_COUNT += StatesItems.DAILY_ITEM_COUNT[itemDailyCount];
                         break;
-                    case 0:
+                    case States.ITEM_TYPE_SELECT_DELETE:
                         StatesItems.SELECT_DELETE_COUNT += StatesItems.DAILY_ITEM_COUNT[itemDailyCount];
                         break;
-                    case 10:
+                    case States.ITEM_TYPE_ALL:
                         StatesItems.UPGRADE_COUNT += StatesItems.DAILY_ITEM_COUNT[itemDailyCount];
                         StatesItems.HEXA_SWAP_COUNT += StatesItems.DAILY_ITEM_COUNT[itemDailyCount];
                         StatesItems.SELECT_DELETE_COUNT += StatesItems.DAILY_ITEM_COUNT[itemDailyCount];
@@ -473,7 +473,7 @@ public class AdsMananger : MonoBehaviour
                 break;
         }
 
-        States._CURRENT_REWARD = -1;
+        States._CURRENT_REWARD = States.ITEM_TYPE_NONE;
         StatesPrefs.SaveAllStates();
         playManager.UpdatePresentState();
         playManager.UpdateAllItems();
@@ -543,19 +543,19 @@ public class AdsMananger : MonoBehaviour
                         detailType = "CLEAR_UNDO";
                         break;
 
-                    case 2:
+                    case States.ITEM_TYPE_HEXA_UPGRADE:
                         detailType = "CLEAR_UPGRADE";
                         break;
 
-                    case 1:
+                    case States.ITEM_TYPE_HEXA_SWAP:
                         detailType = "CLEAR_SWAP";
                         break;
 
-                    case 0:
+                    case States.ITEM_TYPE_SELECT_DELETE:
                         detailType = "CLEAR_DELETE";
                         break;
 
-                    case 10:
+                    case States.ITEM_TYPE_ALL:
                         detailType = "CLEAR_ALL";
                         break;
                 }
@@ -569,19 +569,19 @@ public class AdsMananger : MonoBehaviour
                         detailType = "DAILY_UNDO";
                         break;
 
-                    case 2:
+                    case States.ITEM_TYPE_HEXA_UPGRADE:
                         detailType = "DAILY_UPGRADE";
                         break;
 
-                    case 1:
+                    case States.ITEM_TYPE_HEXA_SWAP:
                         detailType = "DAILY_SWAP";
                         break;
 
-                    case 0:
+                    case States.ITEM_TYPE_SELECT_DELETE:
                         detailType = "DAILY_DELETE";
                         break;
 
-                    case 10:
+                    case States.ITEM_TYPE_ALL:
                         detailType = "DAILY_ALL";
                         break;
                 }

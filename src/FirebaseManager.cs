@@ -36,16 +36,16 @@ public class FirebaseManager : MonoBehaviour
         string type;
         switch (itemType)
         {
-            case 0:
+            case States.ITEM_TYPE_SELECT_DELETE:
                 type = "ITEM_BOMB";
                 break;
-            case 1:
+            case States.ITEM_TYPE_HEXA_SWAP:
                 type = "ITEM_SWAP";
                 break;
-            case 2:
+            case States.ITEM_TYPE_HEXA_UPGRADE:
                 type = "ITEM_UPGRADE";
                 break;
-            case 3:
+            case States.ITEM_TYPE_DOUBLE_SCORE:
                 type = "ITEM_DOUBLE_SCORE";
                 break;
             default:
