@@ -246,17 +246,17 @@ private Text rankText;
     public void AchieveTreasure(int addCount)
     {
         StatesAchieve.TREASURE_COUNT += addCount;
-        if (StatesAchieve.TREASURE_COUNT >= 10)
+        if (StatesAchieve.TREASURE_COUNT >= StatesAchieve.TREASURE_HUNTER_1)
         {
             UpdateAchievement("YOUR_ACHIEVEMENT_ID_TREASURE_1");
         }
 
-        if (StatesAchieve.TREASURE_COUNT >= 50)
+        if (StatesAchieve.TREASURE_COUNT >= StatesAchieve.TREASURE_HUNTER_2)
         {
             UpdateAchievement("YOUR_ACHIEVEMENT_ID_TREASURE_2");
         }
 
-        if (StatesAchieve.TREASURE_COUNT >= 100)
+        if (StatesAchieve.TREASURE_COUNT >= StatesAchieve.TREASURE_HUNTER_3)
         {
             UpdateAchievement("YOUR_ACHIEVEMENT_ID_TREASURE_3");
         }

@@ -21,7 +21,7 @@ public class PresentHexaManager : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        States._CURRENT_PRESENT_TIME = 10;
+        States._CURRENT_PRESENT_TIME = States.PRESENT_HEXA_SHOW_TIME;
     }
 
     // Update is called once per frame
@@ -93,14 +93,14 @@ public class PresentHexaManager : MonoBehaviour
     public void Hide()
     {
         CancelInvoke();
-        States._CURRENT_PRESENT_TIME = 10;
+        States._CURRENT_PRESENT_TIME = States.PRESENT_HEXA_SHOW_TIME;
         gameObject.SetActive(false);
         presentCount.SetActive(false);
     }
 
     public void ResetRemainTime()
     {
-        States._CURRENT_PRESENT_TIME = 10;
+        States._CURRENT_PRESENT_TIME = States.PRESENT_HEXA_SHOW_TIME;
         presentTime.text = (States._CURRENT_PRESENT_TIME).ToString();
         InvokeRepeating("decreaseTimeRemaining", 1.0f, 1.0f);
     }
