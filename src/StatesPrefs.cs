@@ -130,11 +130,11 @@ public static class StatesPrefs
 
     public static void SaveSoundStates()
     {
-        if (States._SOUND_BG) PlayerPrefs.SetInt(KEY_SOUND_BG, 0);
-        else PlayerPrefs.SetInt(KEY_SOUND_BG, 1);
+        if (States._SOUND_BG) PlayerPrefs.SetInt(KEY_SOUND_BG, States.SOUND_ON);
+        else PlayerPrefs.SetInt(KEY_SOUND_BG, States.SOUND_OFF);
 
-        if (States._SOUND_EFFECT) PlayerPrefs.SetInt(KEY_SOUND_EFFECT, 0);
-        else PlayerPrefs.SetInt(KEY_SOUND_EFFECT, 1);
+        if (States._SOUND_EFFECT) PlayerPrefs.SetInt(KEY_SOUND_EFFECT, States.SOUND_ON);
+        else PlayerPrefs.SetInt(KEY_SOUND_EFFECT, States.SOUND_OFF);
 
         PlayerPrefs.Save();
     }
@@ -283,10 +283,10 @@ public static class StatesPrefs
         else PlayerPrefs.SetInt(KEY_SIGN_IN_REWARD, 1);
         if (States._SIGN_IN_STATE) PlayerPrefs.SetInt(KEY_SIGN_IN_STATE, 0);
         else PlayerPrefs.SetInt(KEY_SIGN_IN_STATE, 1);
-        if (States._SOUND_BG) PlayerPrefs.SetInt(KEY_SOUND_BG, 0);
-        else PlayerPrefs.SetInt(KEY_SOUND_BG, 1);
-        if (States._SOUND_EFFECT) PlayerPrefs.SetInt(KEY_SOUND_EFFECT, 0);
-        else PlayerPrefs.SetInt(KEY_SOUND_EFFECT, 1);
+        if (States._SOUND_BG) PlayerPrefs.SetInt(KEY_SOUND_BG, States.SOUND_ON);
+        else PlayerPrefs.SetInt(KEY_SOUND_BG, States.SOUND_OFF);
+        if (States._SOUND_EFFECT) PlayerPrefs.SetInt(KEY_SOUND_EFFECT, States.SOUND_ON);
+        else PlayerPrefs.SetInt(KEY_SOUND_EFFECT, States.SOUND_OFF);
 
         PlayerPrefs.SetInt(KEY_BUY_NO_ADS, States._IS_NO_ADS);
         PlayerPrefs.SetInt(KEY_BUY_PACKAGE_BEGINNER, States._IS_BUY_BEGINNER);
@@ -628,7 +628,7 @@ public static class StatesPrefs
             if (PlayerPrefs.HasKey(KEY_SOUND_BG))
             {
                 // 설정 백그라운드음 BG가 On이라면
-                if (PlayerPrefs.GetInt(KEY_SOUND_BG) == 0)
+                if (PlayerPrefs.GetInt(KEY_SOUND_BG) == States.SOUND_ON)
                 {
                     States._SOUND_BG = true;
                 }
@@ -642,7 +642,7 @@ public static class StatesPrefs
             if (PlayerPrefs.HasKey(KEY_SOUND_EFFECT))
             {
 
-                if (PlayerPrefs.GetInt(KEY_SOUND_EFFECT) == 0)
+                if (PlayerPrefs.GetInt(KEY_SOUND_EFFECT) == States.SOUND_ON)
                 {
                     States._SOUND_EFFECT = true;
                 }
@@ -1017,41 +1017,41 @@ public static class StatesPrefs
                 // 한국어 체크
                 case SystemLanguage.Korean:
                     // 한국어
-                    States._CURRENT_LANGUAGE = 1;
+                    States._CURRENT_LANGUAGE = StatesLanguage.LANGUAGE.KR;
                     break;
                 // 영어 체크
                 case SystemLanguage.English:
                     // 영어
-                    States._CURRENT_LANGUAGE = 0;
+                    States._CURRENT_LANGUAGE = StatesLanguage.LANGUAGE.EN;
                     break;
                 // 프랑스어 체크
                 case SystemLanguage.French:
                     // 프랑스어
-                    States._CURRENT_LANGUAGE = 2;
+                    States._CURRENT_LANGUAGE = StatesLanguage.LANGUAGE.FR;
                     break;
                 // 포르투갈 체크
                 case SystemLanguage.Portuguese:
                     // 포르투갈
-                    States._CURRENT_LANGUAGE = 3;
+                    States._CURRENT_LANGUAGE = StatesLanguage.LANGUAGE.PT;
                     break;
                 // 스페인 체크
                 case SystemLanguage.Spanish:
                     // 스페인
-                    States._CURRENT_LANGUAGE = 4;
+                    States._CURRENT_LANGUAGE = StatesLanguage.LANGUAGE.ES;
                     break;
                 // 러시아어 체크
                 case SystemLanguage.Russian:
                     // 러시아어
-                    States._CURRENT_LANGUAGE = 7;
+                    States._CURRENT_LANGUAGE = StatesLanguage.LANGUAGE.RU;
                     break;
                 // 일본어 체크
                 case SystemLanguage.Japanese:
                     // 일본어
-                    States._CURRENT_LANGUAGE = 6;
+                    States._CURRENT_LANGUAGE = StatesLanguage.LANGUAGE.JP;
                     break;
                 // 기본 - 영어
                 default:
-                    States._CURRENT_LANGUAGE = 0;
+                    States._CURRENT_LANGUAGE = StatesLanguage.LANGUAGE.EN;
                     break;
             }
 
