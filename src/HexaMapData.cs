@@ -181,12 +181,12 @@ public class HexaMapData
         string[] splitEachNextStack = PlayerPrefs.GetString(nextDataStackKey).Split('\n');
 
         //각각의 HexasData를 "," 을 기준으로 나눠서 데이터 셋팅
-        foreach (string tmp in splitEachHex)
+        foreach (string hexData in splitEachHex)
         {
-            string[] splitHex = tmp.Split(',');
+            string[] splitHex = hexData.Split(',');
 
             //해당 Data가 없을 경우 
-            if (tmp.Equals(string.Empty) || splitHex.Length != 4)
+            if (hexData.Equals(string.Empty) || splitHex.Length != 4)
             {
                 if (States._GAME_MODE == StatesAges.MODE_RANK)
                 {
@@ -231,9 +231,9 @@ public class HexaMapData
             //Push할 Map 정보 
             SimpleHexa[,] stackBoardArr = new SimpleHexa[_CURRENT_Y_COUNT, _CURRENT_X_COUNT];
 
-            foreach (string tmp1 in splitStas)
+            foreach (string stackHexData in splitStas)
             {
-                string[] splitStacHex = tmp1.Split(',');
+                string[] splitStacHex = stackHexData.Split(',');
 
                 int colum = System.Convert.ToInt32(splitStacHex[0]);
                 int row = System.Convert.ToInt32(splitStacHex[1]);
@@ -250,14 +250,14 @@ public class HexaMapData
 
         nextHexa.Clear();
         //각각의 NextData를 "|"을 기준으로 나눠서 데이터 셋팅
-        foreach (string tmp2 in splitEachNext)
+        foreach (string nextData in splitEachNext)
         {
             //해당 Data가 없을 경우 
-            if (tmp2.Equals(string.Empty))
+            if (nextData.Equals(string.Empty))
             {
                 break;
             }
-            string[] splitEach = tmp2.Split(',');
+            string[] splitEach = nextData.Split(',');
 
             if (splitEach.Length == 4)
             {
@@ -291,9 +291,9 @@ public class HexaMapData
             string[] splitNext = splitEachNextStack[idx].Split('|');
             List<SimpleHexa> stackNextArr = new List<SimpleHexa>();
 
-            foreach (string tmp3 in splitNext)
+            foreach (string stackNextData in splitNext)
             {
-                string[] splitNextHex = tmp3.Split(',');
+                string[] splitNextHex = stackNextData.Split(',');
                
                 int colum = System.Convert.ToInt32(splitNextHex[0]);
                 int row = System.Convert.ToInt32(splitNextHex[1]);
@@ -360,7 +360,7 @@ public class HexaMapData
         hexaMap[desti.y, desti.x].value = hexaMap[start.y, start.x].value;
 
         hexaMap[start.y, start.x].state = StatesAges._HEXA_STATE_EMPTY;
-        hexaMap[start.y, start.x].value = 0;
+        hexaMap[start.y, start.x].value = StatesAges._HEXA_VALUE_INDEX_0;
     }
 
     //Hexa 갱신
@@ -498,8 +498,7 @@ public class HexaMapData
                 hexaMap[tmp.y, tmp.x].value = StatesAges._HEXA_VALUE_EMPTY;
             }
 
-            int score = 0;
-            score = (hexaMap[inputHexa.y, inputHexa.x].value *combineList.Count);
+            int score = (hexaMap[inputHexa.y, inputHexa.x].value *combineList.Count);
             //Double ScoreCoolTimeItem
             if (States._CURRENT_DOUBLE_SOCRE_COOL_TIME == true)
             {
@@ -923,16 +922,16 @@ public class HexaMapData
         int posY = pHexa.y;
         int addY = posY + 1;
         int minusY = posY - 1;
-        bool checkXevent = true;
+        bool isOddX = true;
 
         if (posX % 2 == 0)
         {
-            checkXevent = false;
+            isOddX = false;
         }
 
         if (minusY > -1)
         {
-            if (checkXevent)// posX % 2 == 1
+            if (isOddX)// posX % 2 == 1
             {
                 if (minusX > -1 && hexaMap[minusY, minusX].IsNotEmptyHexa() &&
                     hexaMap[minusY, minusX].value == pHexa.value)
@@ -968,7 +967,7 @@ public class HexaMapData
 
         if (addY < _CURRENT_Y_COUNT)
         {
-            if (!checkXevent)//posX % 2 ==0
+            if (!isOddX)//posX % 2 ==0
             {
                 if (minusX > -1 && hexaMap[addY, minusX].IsNotEmptyHexa() &&
                     hexaMap[addY, minusX].value == pHexa.value)
@@ -1000,16 +999,16 @@ public class HexaMapData
         int posY = pNode.y;
         int addY = posY + 1;
         int minusY = posY - 1;
-        bool checkXevent = true;
+        bool isOddX = true;
 
         if (posX % 2 == 0)
         {
-            checkXevent = false;
+            isOddX = false;
         }
 
         if (minusY > -1)
         {
-            if (checkXevent)// posX % 2 == 1
+            if (isOddX)// posX % 2 == 1
             {
                 if (minusX > -1 && hexaMap[minusY, minusX].IsEmptyHexa())
                 {
@@ -1040,7 +1039,7 @@ public class HexaMapData
 
         if (addY < _CURRENT_Y_COUNT)
         {
-            if (!checkXevent)//posX % 2 ==0
+            if (!isOddX)//posX % 2 ==0
             {
                 if (minusX > -1 && hexaMap[addY, minusX].IsEmptyHexa())
                 {
@@ -1237,8 +1236,8 @@ public class HexaMapData
     {
         bool condition = false;
         int minValue = 500;
-        int re = 0;
-        int count = 0;
+        int distanceX = 0;
+        int distanceY = 0;
 
         if (GetEmptyHexaCount() != 0)
         {
@@ -1257,18 +1256,18 @@ public class HexaMapData
 
                     if (hexaMap[colum, row].IsEmptyHexa())
                     {
-                        count = inputHexa.y - colum;
-                        re = inputHexa.x - row;
+                        distanceY = inputHexa.y - colum;
+                        distanceX = inputHexa.x - row;
 
-                        if (count < 0)
-                            count *= -1;
+                        if (distanceY < 0)
+                            distanceY *= -1;
 
-                        if (re < 0)
-                            re *= -1;
+                        if (distanceX < 0)
+                            distanceX *= -1;
 
-                        if (count + re < minValue)
+                        if (distanceY + distanceX < minValue)
                         {
-                            minValue = count + re;
+                            minValue = distanceY + distanceX;
                             retHexa = hexaMap[colum, row].Clone();
                             condition = true;
                         }
