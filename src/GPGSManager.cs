@@ -88,10 +88,7 @@ private Text rankText;
 
     public bool IsSignInGPGS()
     {
-        bool isSignIn = false;
-
-        isSignIn = PlayGamesPlatform.Instance.IsAuthenticated();
-        return isSignIn;
+        return PlayGamesPlatform.Instance.IsAuthenticated();
     }
 
     public void SignInGPGS()

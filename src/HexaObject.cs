@@ -86,7 +86,7 @@ public class HexaObject : MonoBehaviour {
             playManager.GetComponent<PlayManager>().ClickHexa(this.gameObject.name);
 
             if (!States._IS_POPUP) {
-                GameObject touch = Instantiate (touchPosition, this.gameObject.transform.position + playManager.GetComponent<PlayManager>().HEXA_OFFSET_POS, Quaternion.identity);
+                Instantiate (touchPosition, this.gameObject.transform.position + playManager.GetComponent<PlayManager>().HEXA_OFFSET_POS, Quaternion.identity);
             }
         }
     }

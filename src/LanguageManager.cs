@@ -855,9 +855,8 @@ public class LanguageManager : MonoBehaviour {
     }   
     public static void SetLnaguage(int index){
         //지정된언어를 읽어 LanguageData에 저장한다.
-        string fileName = string.Empty;
         string[] textData = new string[LANGUAG_LINE_NUM];
-        fileName = StatesLanguage.FILE_NAME[index];
+        string fileName = StatesLanguage.FILE_NAME[index];
         System.IO.StringReader reader = null;
         string strLine = string.Empty;
         int idx = 0;

@@ -47,8 +47,7 @@ public class ShopManager : MonoBehaviour
         }
 
         // if Play ADS then row down
-        bool isPlayADS = false;
-        isPlayADS = adsManager.ShowRewardVideo(type, 100);
+        bool isPlayADS = adsManager.ShowRewardVideo(type, 100);
 
         if (isPlayADS)
         {
@@ -85,8 +84,7 @@ public class ShopManager : MonoBehaviour
         }
 
         // if Play ADS then row down
-        bool isPlayADS = false;
-        isPlayADS = adsManager.ShowRewardVideo(3, 100);
+        bool isPlayADS = adsManager.ShowRewardVideo(3, 100);
 
         if (isPlayADS)
         {
@@ -108,8 +106,7 @@ public class ShopManager : MonoBehaviour
         }
 
         // if Play ADS then row down
-        bool isPlayADS = false;
-        isPlayADS = adsManager.ShowRewardVideo(7, 100);
+        bool isPlayADS = adsManager.ShowRewardVideo(7, 100);
 
         if (isPlayADS)
         {
@@ -131,8 +128,7 @@ public class ShopManager : MonoBehaviour
         }
 
         // if Play ADS then row down
-        bool isPlayADS = false;
-        isPlayADS = adsManager.ShowRewardVideo(6, 100);
+        bool isPlayADS = adsManager.ShowRewardVideo(6, 100);
 
         if (isPlayADS)
         {
@@ -155,8 +151,7 @@ public class ShopManager : MonoBehaviour
         }
 
         // if Play ADS then row down
-        bool isPlayADS = false;
-        isPlayADS = adsManager.ShowRewardVideo(1, 100);
+        bool isPlayADS = adsManager.ShowRewardVideo(1, 100);
 
         if (isPlayADS)
         {
