@@ -45,7 +45,7 @@ public class BoardTests
         return string.Join(",", map.GetNextHexa().Select(h => h.value));
     }
 
-    // Job 22: a move completes 4 equal connected cells: one cell of 4x the value, scored.
+    // A move completes 4 equal connected cells: one cell of 4x the value, scored.
     [Fact]
     public void MoveThenCombineMakesFourTimesValueAndScores()
     {
@@ -60,7 +60,7 @@ public class BoardTests
         Assert.Equal(100 + 2 * 4, States._UPDATE_SCORE);
     }
 
-    // Job 22: 3 equal cells don't combine, 4 do (also a chain); even columns touch the row below, odd the row above.
+    // 3 equal cells don't combine, 4 do (also a chain); even columns touch the row below, odd the row above.
     [Fact]
     public void CombineNeedsFourConnectedEqualCellsByColumnParity()
     {
@@ -77,7 +77,7 @@ public class BoardTests
         Assert.True(Combine(map, 0, 0, out _));
     }
 
-    // Job 22: a stage clears only with both limit values on the board; a combined limit value leaves it.
+    // A stage clears only with both limit values on the board; a combined limit value leaves it.
     [Fact]
     public void LimitValuesClearTheStageAndLeaveWhenCombined()
     {
@@ -95,7 +95,7 @@ public class BoardTests
         Assert.False(map.IsClearStage());
     }
 
-    // Job 22: empty cells (not lock cells) take the treasure and the next cells until the board is full.
+    // Empty cells (not lock cells) take the treasure and the next cells until the board is full.
     [Fact]
     public void EmptyCellsTakeTreasureAndNextCellsUntilFull()
     {
@@ -121,7 +121,7 @@ public class BoardTests
         Assert.False(map.GetRandomHexaAmongEmptyHexa(ref found));
     }
 
-    // Job 22: the path search gets only empty neighbours, by the odd/even column rule, on the board.
+    // The path search gets only empty neighbours, by the odd/even column rule, on the board.
     [Fact]
     public void GetNeighborReturnsOnlyEmptyNeighbours()
     {
@@ -134,7 +134,7 @@ public class BoardTests
         Assert.Equal("4,6 5,5", Neighbours(map, 5, 6));
     }
 
-    // Job 22: items (swap, also with an empty cell, upgrade, deletes) and undo, listing cells to add and delete.
+    // Items (swap, also with an empty cell, upgrade, deletes) and undo, listing cells to add and delete.
     [Fact]
     public void ItemsAndUndoChangeCells()
     {
@@ -166,7 +166,7 @@ public class BoardTests
         Assert.Equal(0, map.GetExistHexaCount());
     }
 
-    // Job 22: a saved board comes back in a new map (saved flag 0), without cells above LIMIT_HEXA_VALUE_B.
+    // A saved board comes back in a new map (saved flag 0), without cells above LIMIT_HEXA_VALUE_B.
     [Fact]
     public void SavedBoardComesBackInANewMap()
     {
@@ -194,7 +194,7 @@ public class BoardTests
         Assert.Equal(1, States._IS_SAVED_TOUR_MODE);
     }
 
-    // Job 22: the tutorial board (no combine ready) and next cells 1, 2, 4, 8, 1; a saved board wins over it.
+    // The tutorial board (no combine ready) and next cells 1, 2, 4, 8, 1; a saved board wins over it.
     [Fact]
     public void TutorialInitUnlessSaved()
     {
@@ -213,7 +213,7 @@ public class BoardTests
         Assert.Equal(1, map.GetExistHexaCount());
     }
 
-    // Job 22: next cells: NEXT_HEXA_COUNT_MIN or MAX of them; 1/2 if NEXT_HEXA_VALUE_COUNT_A is 1, else 1, 2, 4, 8.
+    // Next cells: NEXT_HEXA_COUNT_MIN or MAX of them; 1/2 if NEXT_HEXA_VALUE_COUNT_A is 1, else 1, 2, 4, 8.
     [Fact]
     public void NextCellsFollowTheStage()
     {
@@ -235,7 +235,7 @@ public class BoardTests
         }
     }
 
-    // Job 21: SaveAllStates comes back on LoadAllStates, in another region too, which opens the stage after a cleared one (not past the last).
+    // SaveAllStates comes back on LoadAllStates, in another region too, which opens the stage after a cleared one (not past the last).
     [Fact]
     public void SavedStatesComeBackOnLoad()
     {
@@ -277,7 +277,7 @@ public class BoardTests
         Assert.Equal(new[] { 0, 2, 1 }, StatesAgesRankMode.IS_CLEAR_AGES.Skip(9));
     }
 
-    // Job 21: a first run: tutorial on, daily reward dated yesterday.
+    // A first run: tutorial on, daily reward dated yesterday.
     [Fact]
     public void FirstRunStartsTutorialAndDatesTheDailyRewardYesterday()
     {
@@ -290,7 +290,7 @@ public class BoardTests
         Assert.True(PlayerPrefs.HasKey(StatesPrefs.KEY_IS_FIRST));
     }
 
-    // Job 21: daily quests start again when the last save was on an earlier day; the treasure is ready.
+    // Daily quests start again when the last save was on an earlier day; the treasure is ready.
     [Fact]
     public void DailyQuestsResetOnANewDay()
     {
@@ -311,7 +311,7 @@ public class BoardTests
         Assert.True(States._IS_PRESENT_READY);
     }
 
-    // Job 17: the play scene sets up the stage's limit values and its nation's sprites by cell value.
+    // The play scene sets up the stage's limit values and its nation's sprites by cell value.
     [Fact]
     public void StageSetupUsesTheStageLimitsAndNationSprites()
     {

@@ -5,7 +5,7 @@ using Xunit;
 
 public class LaunchTests
 {
-    // Job 1: the title loads the saved state and the language, logs retention, then PlayScene opens.
+    // The title loads the saved state and the language, logs retention, then PlayScene opens.
     [Fact]
     public void LaunchReachesPlaySceneWithSavedStateAndLanguage()
     {

@@ -41,7 +41,7 @@ public class PlayTests
         return TestGame.Launch(keepPrefs: true);
     }
 
-    // Job 2: a first run starts the tutorial board and next cells; its notices lead to the first combine.
+    // A first run starts the tutorial board and next cells; its notices lead to the first combine.
     [Fact]
     public void FirstRunTutorialLeadsToFirstCombine()
     {
@@ -62,7 +62,7 @@ public class PlayTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 3: a turn: a blocked path moves nothing, a combine scores, a plain move drops the next cells.
+    // A turn: a blocked path moves nothing, a combine scores, a plain move drops the next cells.
     [Fact]
     public void TurnMovesCombinesAndDropsNextCells()
     {
@@ -95,7 +95,7 @@ public class PlayTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 3: the cells the rules join (HexaMapData.GetNeighbor) sit side by side on the screen.
+    // The cells the rules join (HexaMapData.GetNeighbor) sit side by side on the screen.
     [Fact]
     public void NeighbourCellsTouchOnScreen()
     {
@@ -110,7 +110,7 @@ public class PlayTests
         Assert.All(neighbours, n => Assert.InRange(Vector3.Distance(at("Hexa21"), at("Hexa" + n.y + n.x)), side * 0.9f, side * 1.1f));
     }
 
-    // Job 4: a turn that puts both limit values on the board clears the stage and opens the next one.
+    // A turn that puts both limit values on the board clears the stage and opens the next one.
     [Fact]
     public void BothLimitValuesClearTheStage()
     {
@@ -140,7 +140,7 @@ public class PlayTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 5: a turn that fills the board ends the game with a high, then a low score.
+    // A turn that fills the board ends the game with a high, then a low score.
     [Fact]
     public void FullBoardEndsTheGame()
     {
@@ -182,7 +182,7 @@ public class PlayTests
         Tap(5, 6);
     }
 
-    // Job 6: after a turn, a second start brings back the board, next cells, score, items and rubies.
+    // After a turn, a second start brings back the board, next cells, score, items and rubies.
     [Fact]
     public void SecondStartResumesTheGame()
     {
@@ -211,7 +211,7 @@ public class PlayTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 6: a start with no turn played yet brings back the board it showed.
+    // A start with no turn played yet brings back the board it showed.
     [Fact]
     public void SecondStartWithoutATurnResumesTheBoard()
     {
@@ -223,7 +223,7 @@ public class PlayTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 7: the first start on a new day gives the day's items once; a second start that day nothing.
+    // The first start on a new day gives the day's items once; a second start that day nothing.
     [Fact]
     public void DailyRewardOncePerDay()
     {
@@ -242,7 +242,7 @@ public class PlayTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 8: the treasure shows on an empty cell at 120 s for about 10 s, takes a picked cell, or gives rubies.
+    // The treasure shows on an empty cell at 120 s for about 10 s, takes a picked cell, or gives rubies.
     [Fact]
     public void TreasureShowsThenGivesRubies()
     {
@@ -281,7 +281,7 @@ public class PlayTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 23: items through the scene: an upgrade that combines, a swap, a bomb of three cells; a count of 0 starts nothing.
+    // Items through the scene: an upgrade that combines, a swap, a bomb of three cells; a count of 0 starts nothing.
     [Fact]
     public void ItemsUpgradeSwapAndBombCells()
     {
@@ -331,7 +331,7 @@ public class PlayTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 24: a quest at its goal gives its rubies once; one not reached gives nothing.
+    // A quest at its goal gives its rubies once; one not reached gives nothing.
     [Fact]
     public void DailyQuestRewardOnceAtItsGoal()
     {
@@ -355,7 +355,7 @@ public class PlayTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 25: music and effects switch off, saved, the labels follow and the music mutes at once; a second click turns them on.
+    // Music and effects switch off, saved, the labels follow and the music mutes at once; a second click turns them on.
     [Fact]
     public void OptionsSwitchMusicAndEffects()
     {
@@ -378,7 +378,7 @@ public class PlayTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 25: the language changes the texts on screen, is saved and its name shows; an index past the list changes nothing.
+    // The language changes the texts on screen, is saved and its name shows; an index past the list changes nothing.
     [Fact]
     public void OptionsChangeTheLanguage()
     {
@@ -399,7 +399,7 @@ public class PlayTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 26: an owned stand becomes current, saved, and doubles combine scores; a stand not owned is not selected.
+    // An owned stand becomes current, saved, and doubles combine scores; a stand not owned is not selected.
     [Fact]
     public void DisplayStandSelectsOnlyAnOwnedStand()
     {
@@ -421,7 +421,7 @@ public class PlayTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 27: an opened stage on the world map asks, then starts a new board there; a locked stage opens nothing.
+    // An opened stage on the world map asks, then starts a new board there; a locked stage opens nothing.
     [Fact]
     public void WorldMapStartsAnOpenedStage()
     {
@@ -450,7 +450,7 @@ public class PlayTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 28: the mode button asks; Yes switches tour and ranking, each with its own board and stage, saved; No keeps the mode.
+    // The mode button asks; Yes switches tour and ranking, each with its own board and stage, saved; No keeps the mode.
     [Fact]
     public void ModeSwitchesBetweenTourAndRanking()
     {

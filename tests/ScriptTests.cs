@@ -14,7 +14,7 @@ public class ScriptTests
         return AnalyticsLog.Events.Last(e => e.name == name).parameters;
     }
 
-    // Job 13: each FirebaseManager call reaches the analytics log with its parameters; an unknown item is ITEM_UNKNOWN.
+    // Each FirebaseManager call reaches the analytics log with its parameters; an unknown item is ITEM_UNKNOWN.
     [Fact]
     public void AnalyticsCallsReachTheLogWithTheirParameters()
     {
@@ -53,7 +53,7 @@ public class ScriptTests
         Assert.Equal("ITEM_UNKNOWN", Logged("USE_ITEMS")["item_name"]);
     }
 
-    // Job 16: a saved language fills LanguageData from its file, and the play scene shows it with its font.
+    // A saved language fills LanguageData from its file, and the play scene shows it with its font.
     [Fact]
     public void SavedLanguageShowsInPlaySceneWithItsFont()
     {
@@ -75,7 +75,7 @@ public class ScriptTests
         }
     }
 
-    // Job 16: the Korean file holds LanguageData's own Korean texts, line for line in SetLnaguage's order; building names by country.
+    // The Korean file holds LanguageData's own Korean texts, line for line in SetLnaguage's order; building names by country.
     [Fact]
     public void KoreanFileMatchesLanguageDataKorean()
     {
@@ -93,7 +93,7 @@ public class ScriptTests
         }
     }
 
-    // Job 16: on a first run the language comes from the system language (German has no file: English).
+    // On a first run the language comes from the system language (German has no file: English).
     [Fact]
     public void FirstRunTakesSystemLanguage()
     {
@@ -118,7 +118,7 @@ public class ScriptTests
         }
     }
 
-    // Job 18: the buff timer counts down once a second as hh:mm:ss / mm:ss and hides at the end.
+    // The buff timer counts down once a second as hh:mm:ss / mm:ss and hides at the end.
     [Fact]
     public void BuffTimerCountsDownAndHides()
     {
@@ -145,7 +145,7 @@ public class ScriptTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 18: SecToString at the minute and hour edges.
+    // SecToString at the minute and hour edges.
     [Fact]
     public void SecToStringEdges()
     {
@@ -157,7 +157,7 @@ public class ScriptTests
         Assert.Equal("25:01:01", BuffManager.SecToString(90061));
     }
 
-    // Job 19: the collect popup's scroll lays out BUILDING_COUNT buttons left to right, scrollbar at 0.
+    // The collect popup's scroll lays out BUILDING_COUNT buttons left to right, scrollbar at 0.
     [Fact]
     public void BuildingScrollLaysOutStageBuildings()
     {
@@ -184,7 +184,7 @@ public class ScriptTests
         return new GameObject(typeof(T).Name, more.Prepend(typeof(T)).ToArray()).GetComponent<T>();
     }
 
-    // Job 20: clouds, sun and tutorial finger move as frames run; a cloud past its left edge comes back on the right.
+    // Clouds, sun and tutorial finger move as frames run; a cloud past its left edge comes back on the right.
     [Fact]
     public void MoversMove()
     {
@@ -213,7 +213,7 @@ public class ScriptTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 20: flag, pos, in/decrease, present and finger scales pulse between their bounds; a disabled flag gets its scale back.
+    // Flag, pos, in/decrease, present and finger scales pulse between their bounds; a disabled flag gets its scale back.
     [Fact]
     public void ScalersPulseBetweenBounds()
     {
@@ -244,7 +244,7 @@ public class ScriptTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 20: stars, waves and the present base fade (the base also turns); the focus circle opens.
+    // Stars, waves and the present base fade (the base also turns); the focus circle opens.
     [Fact]
     public void FadersFade()
     {
@@ -272,7 +272,7 @@ public class ScriptTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 20: the goal slider fills step by step when animated; a value set before its Start shows and stays.
+    // The goal slider fills step by step when animated; a value set before its Start shows and stays.
     [Fact]
     public void GoalSliderFillsGradually()
     {
@@ -290,7 +290,7 @@ public class ScriptTests
         Assert.Equal(0.8f, goal.GetComponent<Slider>().value);
     }
 
-    // Job 20: touch, drop star and effects destroy themselves in time; the high-score finish effect adds a copy.
+    // Touch, drop star and effects destroy themselves in time; the high-score finish effect adds a copy.
     [Fact]
     public void SelfDestroyersGoInTime()
     {

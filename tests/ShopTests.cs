@@ -57,7 +57,7 @@ public class ShopTests
         Tap("Hexa55");
     }
 
-    // Job 9: reward ads double the daily and clear rewards, give special items, rubies with a 300 s gift wait, 180 s of double score.
+    // Reward ads double the daily and clear rewards, give special items, rubies with a 300 s gift wait, 180 s of double score.
     [Fact]
     public void RewardAdsGiveTheirRewards()
     {
@@ -105,7 +105,7 @@ public class ShopTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 9: without network each reward ad opens WarningNoNetwork and gives nothing.
+    // Without network each reward ad opens WarningNoNetwork and gives nothing.
     [Fact]
     public void RewardAdsOfflineWarnAndGiveNothing()
     {
@@ -132,7 +132,7 @@ public class ShopTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 10: rubies buy items and the display stand, all saved; too few rubies open NotEnoughRuby and take nothing.
+    // Rubies buy items and the display stand, all saved; too few rubies open NotEnoughRuby and take nothing.
     [Fact]
     public void RubyShopSellsItemsAndStandAndSaves()
     {
@@ -168,7 +168,7 @@ public class ShopTests
         Assert.Equal(0, States.COLLECT_TABLE[1]);
     }
 
-    // Job 11: the store answers unpaid and nothing is given; each paid product gives its rubies and items, no-ads hides the ad spots.
+    // The store answers unpaid and nothing is given; each paid product gives its rubies and items, no-ads hides the ad spots.
     [Fact]
     public void InAppPurchaseGivesOnlyPaidProducts()
     {
@@ -206,7 +206,7 @@ public class ShopTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 12: an interstitial every 7th popup once stage 3 is cleared, the 90 s timer, no ads at all after the no-ads purchase.
+    // An interstitial every 7th popup once stage 3 is cleared, the 90 s timer, no ads at all after the no-ads purchase.
     [Fact]
     public void InterstitialEverySeventhPopupAndNoneWithNoAds()
     {
@@ -239,7 +239,7 @@ public class ShopTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 14: sign-in at start refreshes the options; SetRank reports the total of top scores; each achievement once; the screens open.
+    // Sign-in at start refreshes the options; SetRank reports the total of top scores; each achievement once; the screens open.
     [Fact]
     public void PlayGamesSignsInAndReportsScoresAndAchievements()
     {
@@ -290,7 +290,7 @@ public class ShopTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 15: the stage's music fades in to 0.5, effects play, a game over's stinger fades the music out and mutes it.
+    // The stage's music fades in to 0.5, effects play, a game over's stinger fades the music out and mutes it.
     [Fact]
     public void MusicFadesInAndGameOverStingerFadesItOut()
     {
@@ -318,7 +318,7 @@ public class ShopTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 15: after a stage clear and after a game over the stinger plays, then the board's music comes back at 0.5.
+    // After a stage clear and after a game over the stinger plays, then the board's music comes back at 0.5.
     [Fact]
     public void MusicComesBackAfterStageClearAndGameOver()
     {
@@ -343,7 +343,7 @@ public class ShopTests
         Assert.Empty(Engine.Errors);
     }
 
-    // Job 15: with music and effects off (saved options) the music plays muted and no effect or stinger sounds.
+    // With music and effects off (saved options) the music plays muted and no effect or stinger sounds.
     [Fact]
     public void SoundOffSettingsSilenceMusicAndEffects()
     {
