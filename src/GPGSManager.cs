@@ -189,7 +189,7 @@ private Text rankText;
     }
 
 	/// <summary>
-	/// Reported only in tour mode (MODE_NORMAR) when the stage's day equals the last day of its country. For
+	/// Reported only in tour mode when the stage's day equals the last day of its country. For
 	/// example, a country with 5 days unlocks at day index 4, and the achievement is picked by that
 	/// country's index.
 	/// </summary>
